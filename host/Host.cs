@@ -113,9 +113,11 @@ public class Host
         return null;
     }
 
-    /// <summary>Runs frames for the given seconds of real time (frames of 1/60 s); stops early on quit.</summary>
+    /// <summary>Runs frames for the given seconds (frames of 1/60 s), after the first frame of a scene just
+    /// built, which starts its scripts at no cost of time; stops early on quit.</summary>
     public void Wait(float seconds)
     {
+        if (Runtime.Fresh) Runtime.Step(FrameTime);
         for (int i = 0; i < (int)Math.Round(seconds / FrameTime) && !Quit; i++) Runtime.Step(FrameTime);
     }
 

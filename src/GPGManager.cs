@@ -30,9 +30,9 @@ public class GPGManager : MonoBehaviour {
             if (success){
             }
             else {
+             SignOut();
              loginPopupId.SetActive(true);
              logtext.text = "Please, Check your Internet Connection";
-             SignOut();
             }
         });
     }

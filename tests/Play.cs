@@ -12,8 +12,7 @@ public class Play
 
     public Play(bool emptyPrefs = true)
     {
-        if (emptyPrefs) PlayerPrefs.DeleteAll();
-        PlayerPrefs.FilePath = null;
+        if (emptyPrefs) PlayerPrefs.FilePath = null;
         Random.InitState(1);
         Host = new Host(Out);
     }
@@ -25,4 +24,16 @@ public class Play
     }
 
     public string Show(string path) { return Host.Show(path); }
+}
+
+public static class PlayExtensions
+{
+    /// <summary>The title scene with its first frame run.</summary>
+    public static Play Title(this Play p) { return p.Do("load MainTitle", "wait 0.1"); }
+
+    /// <summary>From the title through Loading to the first floor, as a player starts a new game.</summary>
+    public static Play NewGame(this Play p, string mode = "GameModeNormal")
+    {
+        return p.Title().Do("call MainScene." + mode, "call SceneMove.NextScene", "wait 3.1");
+    }
 }

@@ -44,8 +44,9 @@ namespace UnityEngine
     {
         public static float deltaTime;
         public static float timeScale = 1f;
-        /// <summary>Scaled seconds since the start.</summary>
-        public static float time;
+        internal static double elapsed;
+        /// <summary>Scaled seconds since the start (summed in double, so 180 frames of 1/60 s make 3 s).</summary>
+        public static float time { get { return (float)elapsed; } }
     }
 
     public static class Debug
@@ -100,7 +101,7 @@ namespace UnityEngine
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
-        public static void SetString(string key, string value) { values[key] = value; }
+        public static void SetString(string key, string value) { values[key] = value ?? ""; }
         public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
         public static float GetFloat(string key, float defaultValue = 0f) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }

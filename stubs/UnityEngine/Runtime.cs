@@ -20,6 +20,8 @@ namespace UnityEngine
         public static Action<string> SceneBuilder;
         public static TextWriter Output = Console.Out;
         public static bool QuitRequested;
+        /// <summary>True until the first frame of a newly built scene has run; that frame takes no time.</summary>
+        public static bool Fresh { get; private set; }
 
         internal static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -84,8 +86,9 @@ namespace UnityEngine
         public static void Step(float dt)
         {
             Frame++;
-            Time.deltaTime = dt * Time.timeScale;
-            Time.time += Time.deltaTime;
+            Time.deltaTime = Fresh ? 0f : dt * Time.timeScale;
+            Fresh = false;
+            Time.elapsed += Time.deltaTime;
             List<MonoBehaviour> live = Behaviours(true);
             foreach (MonoBehaviour mb in live)
                 if (!mb.started && Live(mb)) { mb.started = true; Send(mb, "Start"); }
@@ -115,6 +118,7 @@ namespace UnityEngine
             Objects.Clear();
             behaviours.Clear();
             SceneName = scene;
+            Fresh = true;
             Log("scene: " + scene);
             SceneBuilder?.Invoke(scene);
         }
@@ -128,7 +132,7 @@ namespace UnityEngine
             loads.Clear();
             SceneName = "";
             Time.timeScale = 1f;
-            Time.time = 0f;
+            Time.elapsed = 0;
             QuitRequested = false;
         }
 
