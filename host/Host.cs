@@ -17,9 +17,11 @@ public class Host
     public const int ArrayLength = 366;
     public const float FrameTime = 1f / 60f;
 
+    /// <summary>In the order their Start runs: SaveManager places the Hero before GameManager.Start marks the
+    /// run as started (gameStart 1), as its new-game entry point needs.</summary>
     static readonly string[] MapScripts =
     {
-        "GameManager", "BattleManager", "SoundManager", "BackBtn", "Dialog", "DialogNum", "DialogNum1", "SaveManager",
+        "SaveManager", "GameManager", "BattleManager", "SoundManager", "BackBtn", "Dialog", "DialogNum", "DialogNum1",
         "TempSaveManager", "TimeManager", "ItemLifeManager", "MonsterLifeManager", "LockLifeManager", "FinalBoxLife",
         "SwitchManager", "EventFloorManager", "ShopManager", "BoxChoice", "WeaponChoice", "RuneNum", "ChamHand",
         "MonsterInforMode", "MissLabel", "UnityAdsHelper", "GPGSManager", "Chasing", "TestButtonManager",

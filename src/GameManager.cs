@@ -1122,11 +1122,11 @@ public class GameManager : MonoBehaviour
         // The cast to int drops any fraction left after the scaling.
         int b = (int)a;
 
-        // Lower is better. GleaderNum is loaded in Start and not updated here, so a second call in
-        // the same session compares against the loaded value. A missing key loads as 0, and then
-        // only a time of 0 passes.
-        if(b <= GleaderNum)
+        // Lower is better. A missing key loads as 0, meaning no time yet, so the first time is
+        // always stored; later ones only when lower than the best so far.
+        if(GleaderNum == 0 || b < GleaderNum)
         {
+            GleaderNum = b;
             PlayerPrefs.SetInt("leaderTime",b);
         }
 
@@ -1148,6 +1148,14 @@ public class GameManager : MonoBehaviour
     {
         Time.timeScale=1;
         instance.herowalkNum = 1;
+    }
+
+    /// <summary>
+    /// Ends a scripted step of the hero; Dialog invokes it by name after each move.
+    /// </summary>
+    public void NoStep()
+    {
+        herowalkNum = 0;
     }
 
     /// <summary>
@@ -2599,13 +2607,12 @@ public class GameManager : MonoBehaviour
         GUserAtk = (int)ua;
         GUserDef = 0;
 
-        // The attack total for the label goes through ua, so totalAtk keeps its old value until
-        // the next StatReset.
-        ua = heroAtk + weaponATK + armorATK+ ringATK + GUserAtk+ buffAtk;
+        // The attack total goes into totalAtk, which battles use, and onto the label.
+        totalAtk = heroAtk + weaponATK + armorATK+ ringATK + GUserAtk+ buffAtk;
             totalDef = heroDfn + weaponDEF + armorDEF+ ringDEF + GUserDef+ buffDef;
 
         //능력치 업데이트.
-        heroAtkLabel.text = string.Empty + ua; 
+        heroAtkLabel.text = string.Empty + totalAtk; 
         heroDfnLabel.text = string.Empty + totalDef;
 
         avataChoiceBlock[0].SetActive(true);
@@ -2641,12 +2648,11 @@ public class GameManager : MonoBehaviour
 
         //능력치 업데이트.
         totalAtk = heroAtk + weaponATK + armorATK+ ringATK + GUserAtk + buffAtk;
-        // The defence total goes through ud, so totalDef keeps its old value until the next
-        // StatReset.
-        ud = heroDfn + weaponDEF + armorDEF+ ringDEF + GUserDef + buffDef;
+        // The defence total goes into totalDef, which battles use, and onto the label.
+        totalDef = heroDfn + weaponDEF + armorDEF+ ringDEF + GUserDef + buffDef;
 
         heroAtkLabel.text = string.Empty + totalAtk;
-        heroDfnLabel.text = string.Empty + ud;
+        heroDfnLabel.text = string.Empty + totalDef;
 
         avataChoiceBlock[0].SetActive(false);
         avataChoiceBlock[1].SetActive(true);
@@ -3172,7 +3178,7 @@ public class GameManager : MonoBehaviour
             // The remaining time is shown as mm:ss. For example, 125 seconds gives minutes 2 and
             // seconds 5, shown as "02:05".
             float minutes = Mathf.Floor(GHealTimeNum/60);
-            float seconds = GHealTimeNum % 60;
+            float seconds = Mathf.Floor(GHealTimeNum % 60);
 
             healTimeLabel.text = string.Format("{0:00}:{1:00}",minutes,seconds);
             // The label is written before the decrement, so it shows the time as it was at the
@@ -3194,7 +3200,7 @@ public class GameManager : MonoBehaviour
         if(GPowerBoolNum==1)
         {
             float minutes = Mathf.Floor(GPowerTimeNum/60);
-            float seconds = GPowerTimeNum % 60;
+            float seconds = Mathf.Floor(GPowerTimeNum % 60);
             powerTimeLabel.text = string.Format("{0:00}:{1:00}",minutes,seconds);
             GPowerTimeNum-=Time.deltaTime;
             if(GPowerTimeNum<=0)
@@ -3216,7 +3222,7 @@ public class GameManager : MonoBehaviour
         {
             // This is the same countdown as the heal timer, with no stat change on expiry.
             float minutes = Mathf.Floor(GRareTimeNum/60);
-            float seconds = GRareTimeNum % 60;
+            float seconds = Mathf.Floor(GRareTimeNum % 60);
             rareTimeLabel.text = string.Format("{0:00}:{1:00}",minutes,seconds);
             GRareTimeNum-=Time.deltaTime;
 
