@@ -34,10 +34,10 @@ public partial class BattleManager : MonoBehaviour
 		// cover every value, unlike the enemy methods, which test only 0 and 1.
 		if(bonusDam < 1)
 		{
-			// Enemy attack plus its truncated buff is tripled, hero total defence is subtracted,
-			// and the rounded hero defence buff is added. Example: EnemyAtk 10, EnemyATKInB 2.7,
-			// totalDef 20, heroDEFInB 1.5 gives 36 - 20 + 2 = 18.
-			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB))*3) - GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
+			// Enemy attack plus its truncated buff is tripled, and hero total defence with the
+			// rounded hero defence buff is subtracted. Example: EnemyAtk 10, EnemyATKInB 2.7,
+			// totalDef 20, heroDEFInB 1.5 gives 36 - 20 - 2 = 14.
+			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB))*3) - GameManager.instance.totalDef - (int)(heroDEFInB + 0.5f);
 
 			if(Dampoint <= 0)
 			{
@@ -74,13 +74,13 @@ public partial class BattleManager : MonoBehaviour
 
 			// The bonus equals enemy attack plus its buff rounded to nearest, so a critical
 			// roughly doubles the attack term before the *3. Example: EnemyAtk 10, EnemyATKInB 2.7
-			// gives a bonus of 13. Damage is then (10 + 2 + 13) * 3 - totalDef + rounded
+			// gives a bonus of 13. Damage is then (10 + 2 + 13) * 3 - totalDef - rounded
 			// heroDEFInB. Note the buff is truncated to 2 inside that sum but rounded to 3 in the
 			// bonus.
 			float bonusDamR =  Mathf.Round((EnemyAtk + (int)(EnemyATKInB + 0.5f)) * 1f);
 			int bonusDamC = (int)bonusDamR;
 
-			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB) + bonusDamC)*3) - GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
+			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB) + bonusDamC)*3) - GameManager.instance.totalDef - (int)(heroDEFInB + 0.5f);
 			
 			if(Dampoint <= 0)
 			{

@@ -689,7 +689,7 @@ public partial class BattleManager : MonoBehaviour
 	/// <summary>
 	/// Hides the enemy battle sprites (front, left and right) for the current floor, then
 	/// recomputes the hero's totals. Each floor's loop bound is that floor's enemy count and must
-	/// not exceed the array lengths. Floor 0 touches index 0 only, and floor 1 touches indices 1 to
+	/// not exceed the array lengths. Floor 0 touches index 0 only, and floor 1 touches indices 0 to
 	/// 10.
 	/// </summary>
 	public void MonLifeBattle()
@@ -708,7 +708,7 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 1)
 		{
 
-			for (int a = 1; a < 11; a++)
+			for (int a = 0; a < 11; a++)
 			{
 				int i = a;
 				EnemyBackChamF[i].SetActive(false);

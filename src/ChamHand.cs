@@ -642,12 +642,12 @@ public class ChamHand : MonoBehaviour {
 		// Both defeat checks run, so if both die in one round Gameover and ResultGame are both
 		// scheduled.
 		if(GameManager.instance.heroHp <= 0) {
-			Invoke("Gameover" , 0.2f);
+			BattleManager.instance.Invoke("Gameover" , 0.2f);
 		}
 		
 		if(BattleManager.instance.EnemyHp <=0 ) {
-			BattleManager.instance.EnemyNumB[MonsterManager.instance.MonsterListNum].GetComponent<Animator>().SetTrigger("Dead");
-			Invoke("ResultGame", 0.2f);
+			BattleManager.instance.EnemyNumB[BattleManager.instance.EnemyListNum].GetComponent<Animator>().SetTrigger("Dead");
+			BattleManager.instance.Invoke("ResultGame", 0.2f);
 		}
 		
 		BattleManager.instance.heroDialog.text = "뭘 내야할까?";
