@@ -60,8 +60,7 @@ public class Host
         List<GameObject> made = new List<GameObject>();
         foreach (string name in ScriptsOf(scene))
         {
-            GameObject go = new GameObject(name, false);
-            go.AddComponent<AudioSource>();
+            GameObject go = Blank(name);
             Fill(go.AddComponent(Game.GetType(name)));
             made.Add(go);
         }
@@ -81,7 +80,9 @@ public class Host
         foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
             if (f.GetValue(script) != null) continue;
-            if (f.FieldType.IsArray)
+            if (f.Name == "Hero" && f.FieldType == typeof(GameObject) && GameManager.instance != null)
+                f.SetValue(script, GameManager.instance.Hero);
+            else if (f.FieldType.IsArray)
             {
                 Array array = Array.CreateInstance(f.FieldType.GetElementType(), ArrayLength);
                 for (int i = 0; i < ArrayLength; i++)
@@ -94,16 +95,19 @@ public class Host
 
     static object Placeholder(Type type, string name)
     {
-        if (type == typeof(GameObject))
-        {
-            GameObject go = new GameObject(name, false);
-            go.AddComponent<Animator>();
-            go.AddComponent<AudioSource>();
-            return go;
-        }
+        if (type == typeof(GameObject)) return Blank(name);
         if (type == typeof(AudioClip)) return new AudioClip { name = name };
         if (typeof(Component).IsAssignableFrom(type)) return new GameObject(name).AddComponent(type);
         return null;
+    }
+
+    /// <summary>A hidden object with the Animator and AudioSource that scripts ask of any object.</summary>
+    static GameObject Blank(string name)
+    {
+        GameObject go = new GameObject(name, false);
+        go.AddComponent<Animator>();
+        go.AddComponent<AudioSource>();
+        return go;
     }
 
     static Component Find(string typeName)
@@ -159,12 +163,27 @@ public class Host
         return Find(typeName) ?? throw new HostError("no " + typeName + " in scene " + Runtime.SceneName);
     }
 
-    /// <summary>A button press or an animation event: calls the method on the scene's script.</summary>
+    /// <summary>A new map object carrying the script, with blank placeholders in its fields.</summary>
+    static Component Place(string typeName)
+    {
+        Type type = Game.GetType(typeName);
+        if (type == null || !typeof(MonoBehaviour).IsAssignableFrom(type)) throw new HostError("no script " + typeName);
+        GameObject go = Blank(typeName);
+        Component script = go.AddComponent(type);
+        Fill(script);
+        go.SetActive(true);
+        return script;
+    }
+
+    /// <summary>A button press or an animation event: calls the method on the scene's script (a map
+    /// object such as StairMoveZone's buttons is placed first).</summary>
     public void Call(string target, string arg = null)
     {
         int dot = target.LastIndexOf('.');
         if (dot < 0) throw new HostError("call takes Type.Method");
-        MonoBehaviour script = (MonoBehaviour)Script(target.Substring(0, dot));
+        string typeName = target.Substring(0, dot);
+        bool sceneScript = MapScripts.Contains(typeName) || Scenes.Values.Any(list => list.Contains(typeName));
+        MonoBehaviour script = (MonoBehaviour)(sceneScript ? Script(typeName) : Find(typeName) ?? Place(typeName));
         string method = target.Substring(dot + 1);
         MethodInfo m = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             ?? throw new HostError("no method " + target);
@@ -248,15 +267,7 @@ public class Host
         for (int i = 0; i < args.Length; i++)
             if (args[i] == "as" && i + 1 < args.Length) tag = args[++i];
             else values.Add(args[i]);
-        Component target = Find(typeName);
-        if (target == null)
-        {
-            Type type = Game.GetType(typeName) ?? throw new HostError("no type " + typeName);
-            GameObject go = new GameObject(typeName, false);
-            target = go.AddComponent(type);
-            Fill(target);
-            go.SetActive(true);
-        }
+        Component target = Find(typeName) ?? Place(typeName);
         foreach (string v in values)
         {
             string[] kv = v.Split('=');

@@ -92,7 +92,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = "Hai ottenuto la chiave rara!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = "Gained the rare key!";
                 }
                 GameManager.instance.rareKey++;
@@ -126,7 +126,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = "Hai ottenuto la chiave unica!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = "Gained the unique key!";
                 }
                 // The field and the PlayerPrefs key are both spelled "uniqeKey". Loading code must
@@ -162,7 +162,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = "Hai ottenuto " + coinGet + " monete!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = "Gained the coin" + coinGet;
                 }
                 // Coins add to gold with no cap. A negative coinGet would take gold away.
@@ -195,7 +195,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = coinGet + "Potenza è aumentata!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = coinGet + "Power is increased!";
                 }
                 // Only the base heroAtk changes and is saved. totalAtk is rebuilt further down
@@ -232,7 +232,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = coinGet + "Difesa è aumentata!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = coinGet + "Defense is increased!";
                 }
                 // As with attack, only the base heroDfn is stored. totalDef is rebuilt below.
@@ -266,7 +266,7 @@ public class ItemListManager : MonoBehaviour {
                 else if (MainScene.instance.mLanguage == 5) {
                     GameManager.instance.getItemLabel.text = coinGet + "Energia ripristinata!";
                 }
-                else if (MainScene.instance.mLanguage == 6) {
+                else if (MainScene.instance.mLanguage >= 6) {
                     GameManager.instance.getItemLabel.text = "Energy" + coinGet + "Recovery!";
                 }
                 // Energy is added with no check against FullHp, so heroHp can go above it, e.g. 95

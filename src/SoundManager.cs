@@ -100,13 +100,14 @@ public class SoundManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Stores 1 under "bgSet" so the off state can be read back later; this class itself never
-    /// reads the key.
+    /// Sets bgSet to 1, which BattleManager reads to leave the music alone, and stores it under
+    /// "bgSet" so the off state can be read back later.
     /// </summary>
     public void MusicOff()
     {
         BgObjects[0].SetActive(false);
         BgObjects[1].SetActive(true);
+        bgSet = 1;
         PlayerPrefs.SetInt("bgSet", 1);
 
         normalBg.SetActive(false);
@@ -116,6 +117,7 @@ public class SoundManager : MonoBehaviour
     {
         BgObjects[0].SetActive(true);
         BgObjects[1].SetActive(false);
+        bgSet = 0;
         PlayerPrefs.SetInt("bgSet", 0);
 
         normalBg.SetActive(true);

@@ -27,8 +27,8 @@ namespace GooglePlayGames
         public void Authenticate(Action<bool> callback) { signedIn = SignInSucceeds; callback(signedIn); }
         public void SignOut() { signedIn = false; }
 
-        public void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback(false); }
-        public void ReportScore(long score, string board, Action<bool> callback) { callback(false); }
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback?.Invoke(false); }
+        public void ReportScore(long score, string board, Action<bool> callback) { callback?.Invoke(false); }
         public void ShowAchievementsUI() { Runtime.Log("achievements shown"); }
         public void ShowLeaderboardUI(string leaderboardId) { Runtime.Log("leaderboard shown: " + leaderboardId); }
     }

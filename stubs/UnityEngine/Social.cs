@@ -24,9 +24,9 @@ namespace UnityEngine.SocialPlatforms
     {
         public ILocalUser localUser { get { return this; } }
         public bool authenticated { get { return false; } }
-        public void Authenticate(Action<bool> callback) { callback(false); }
-        public void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback(false); }
-        public void ReportScore(long score, string board, Action<bool> callback) { callback(false); }
+        public void Authenticate(Action<bool> callback) { callback?.Invoke(false); }
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback?.Invoke(false); }
+        public void ReportScore(long score, string board, Action<bool> callback) { callback?.Invoke(false); }
         public void ShowAchievementsUI() { Runtime.Log("achievements shown"); }
     }
 }
