@@ -146,6 +146,19 @@ public class BattleTests
         p.Do("call ChamHand.WaitForS");
         Assert.Equal("2", p.Show("BattleManager.E_atkCountNum"));
         Assert.Equal("2", p.Show("BattleManager.E_defCountNum"));
+
+        p.Do("set BattleManager.EnemyType 0", "call BattleManager.MonsterFChoice", "wait 0.1");
+        BattleManager b = BattleManager.instance;
+        Assert.True(b.MonsterReflect == 3 || b.MonsterBloodAbsorb == 4 || b.EnemyNumB[0].GetComponent<Animator>().lastTrigger == "FinalAttack");
+    }
+
+    [Fact]
+    public void EnemyChoiceAWeakEnemyAtFullHealthBuffsFirst()
+    {
+        Play p = Battle(monster: Monster.Replace("MonsterAtk=30", "MonsterAtk=2"))
+            .Do("set BattleManager.DialogBattleNum 1", "call BattleManager.PaperChoice", "wait 1.6", "touch ChamHand as BHero", "wait 0.1");
+        Assert.Equal("3", p.Show("BattleManager.E_atkCountNum"));
+        Assert.Equal("shown, trigger PowerUp", p.Show("BattleManager.EnemyNumB[0]"));
     }
 
     [Fact]

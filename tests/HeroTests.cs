@@ -50,6 +50,10 @@ public class HeroTests
         p.Do("call GameManager.RarePotionStart");
         Assert.Equal("shown", p.Show("GameManager.rarePop"));
         Assert.Equal("0", p.Show("Time.timeScale"));
+        p.Do("set GameManager.healExp 4", "call GameManager.HealReset");
+        Assert.Equal("Lv1", p.Show("GameManager.healLvInforLabel"));
+        Assert.Equal("4 / 10", p.Show("GameManager.healExpLabel"));
+        Assert.Equal("0.4", p.Show("GameManager.healPopBar"));
     }
 
     [Fact]

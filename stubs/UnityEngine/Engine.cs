@@ -96,7 +96,6 @@ namespace UnityEngine
             File.WriteAllLines(path, lines);
         }
 
-        public static void DeleteAll() { values.Clear(); }
         public static void DeleteKey(string key) { values.Remove(key); }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void SetInt(string key, int value) { values[key] = value; }
@@ -132,12 +131,11 @@ namespace UnityEngine
         public bool allowSceneActivation = true;
     }
 
-    /// <summary>Records the triggers set, the last one in lastTrigger.</summary>
+    /// <summary>Records the last trigger set.</summary>
     public class Animator : Behaviour
     {
         public string lastTrigger = "";
-        public readonly List<string> triggers = new List<string>();
-        public void SetTrigger(string name) { lastTrigger = name; triggers.Add(name); }
+        public void SetTrigger(string name) { lastTrigger = name; }
     }
 
     public class AudioClip : Object { }
@@ -148,7 +146,6 @@ namespace UnityEngine
         public AudioClip clip;
         public bool mute;
         public float pitch = 1f;
-        public bool isPlaying { get; private set; }
         public string lastPlayed = "";
 
         void Played(AudioClip c)
@@ -157,8 +154,8 @@ namespace UnityEngine
             if (!mute) Runtime.Log("sound: " + lastPlayed + " (" + gameObject.name + ")");
         }
 
-        public void Play() { isPlaying = true; Played(clip); }
-        public void Stop() { isPlaying = false; }
+        public void Play() { Played(clip); }
+        public void Stop() { }
         public void PlayOneShot(AudioClip c) { Played(c); }
     }
 

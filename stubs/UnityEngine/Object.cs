@@ -23,12 +23,6 @@ namespace UnityEngine
         public override bool Equals(object o) { return ReferenceEquals(this, o); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public static void Destroy(Object o)
-        {
-            if (o is GameObject go) Runtime.Destroy(go);
-            else if (o is Component c) c.destroyed = true;
-        }
-
         public static Object FindObjectOfType(Type type)
         {
             foreach (GameObject go in Runtime.Objects)
@@ -45,7 +39,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; }
         public bool activeSelf { get; private set; }
-        public bool activeInHierarchy { get { return activeSelf; } }
 
         public GameObject(string name = "GameObject", bool active = true)
         {
