@@ -223,19 +223,43 @@ public class Host
             name = name.Substring(0, open);
         }
         string typeName = path.Substring(0, dot);
-        Type type = Game.GetType(typeName) ?? typeof(Time).Assembly.GetType("UnityEngine." + typeName) ?? throw new HostError("no type " + typeName);
-        FieldInfo f = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-            ?? throw new HostError("no field " + path);
+        FieldInfo f = TypeOf(typeName).GetField(name, AnyMember) ?? throw new HostError("no field " + path);
         return (f.IsStatic ? null : Script(typeName), f, index);
     }
 
+    const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    static Type TypeOf(string typeName)
+    {
+        return Game.GetType(typeName) ?? typeof(Time).Assembly.GetType("UnityEngine." + typeName) ?? throw new HostError("no type " + typeName);
+    }
+
+    /// <summary>A field or property of owner (null for a static one), with an optional [index].</summary>
+    static object Member(object owner, Type type, string name)
+    {
+        int index = -1, open = name.IndexOf('[');
+        if (open >= 0)
+        {
+            index = int.Parse(name.Substring(open + 1, name.IndexOf(']') - open - 1));
+            name = name.Substring(0, open);
+        }
+        FieldInfo f = type.GetField(name, AnyMember);
+        PropertyInfo p = f == null ? type.GetProperty(name, AnyMember) : null;
+        if (f == null && p == null) throw new HostError("no member " + type.Name + "." + name);
+        if (owner == null && !(f?.IsStatic ?? p.GetMethod.IsStatic)) throw new HostError("no " + type.Name + " in scene " + Runtime.SceneName);
+        object value = f != null ? f.GetValue(owner) : p.GetValue(owner);
+        return index < 0 ? value : ((Array)value).GetValue(index);
+    }
+
     /// <summary>What the game shows: a label's text, a sprite's fill, an object's active state with its
-    /// Animator's last trigger and its AudioSource's last sound, or a plain value.</summary>
+    /// Animator's last trigger, or a plain value; members can be chained (GameManager.Hero.transform.position).</summary>
     public string Show(string path)
     {
-        (object owner, FieldInfo f, int index) = Field(path);
-        object value = f.GetValue(owner);
-        if (index >= 0) value = ((Array)value).GetValue(index);
+        string[] parts = path.Split('.');
+        if (parts.Length < 2) throw new HostError("show takes Type.field");
+        object value = Member(Find(parts[0]), TypeOf(parts[0]), parts[1]);
+        foreach (string part in parts.Skip(2))
+            value = Member(value ?? throw new HostError(path + " is null"), value.GetType(), part);
         switch (value)
         {
             case UILabel label: return label.text;
