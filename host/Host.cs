@@ -2,7 +2,6 @@
 // below, fills the scripts' empty inspector fields with blank placeholders, runs frames and takes the
 // commands that README.md lists, one a line.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;

@@ -76,7 +76,6 @@ public class MapTests
     {
         Play p = OnFloor().Do("touch SwitchBtn doorint=0", "touch SwitchBtn doorint=1");
         Assert.Equal("hidden, trigger Close", p.Show("SwitchBtn.doorBtton"));
-        p.Do("set SwitchManager.BigDoor true");
         SwitchManager.instance.BigDoor.SetActive(true);
         for (int i = 0; i < 3; i++) p.Do("touch BtnCtl tempNum=" + i);
         Assert.Equal("shown", p.Show("SwitchManager.BigDoor"));

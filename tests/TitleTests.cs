@@ -83,8 +83,9 @@ public class TitleTests
         Assert.Equal("hidden", p.Show("MainScene.gameExit"));
         Assert.Equal("hidden", p.Show("MainScene.newStart"));
         Assert.Equal("0", p.Show("BackBtn.btnBack"));
-        p.Do("call MainScene.BtnPlus", "call MainScene.BtnPlus", "set MainScene.back3Btn[1] true");
-        p.Do("key escape", "wait 0.1");
+        MainScene.instance.back3Btn[1].SetActive(true);
+        p.Do("call MainScene.BtnPlus", "call MainScene.BtnPlus", "key escape", "wait 0.1");
+        Assert.Equal("hidden", p.Show("MainScene.back3Btn[1]"));
         Assert.Equal("1", p.Show("BackBtn.btnBack"));
         p.Do("call MainScene.BtnMinus", "call MainScene.GameQuit");
         Assert.Equal("0", p.Show("BackBtn.btnBack"));
