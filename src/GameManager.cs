@@ -1109,8 +1109,8 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// This packs the run time into one integer and saves it as the best time when it is not
-    /// slower. Hard mode is opened on every call, whatever the time.
+    /// This packs the run time into one integer and saves it as the best time when it is the first
+    /// or a faster one. Hard mode is opened on every call, whatever the time.
     /// </summary>
     public void LeaderBoardTimeSet()
     {
