@@ -115,7 +115,6 @@ namespace UnityEngine
             invokes.Add(new Runtime.Pending { method = methodName, due = Time.time + time, frame = Runtime.Frame });
         }
 
-        public void CancelInvoke() { invokes.Clear(); }
         public void CancelInvoke(string methodName) { invokes.RemoveAll(p => p.method == methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine)

@@ -146,26 +146,20 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        readonly IEnumerator routine;
         float resumeAt = -1f;
         int lastFrame = -1;
 
-        internal Coroutine(IEnumerator routine) { stack.Push(routine); }
+        internal Coroutine(IEnumerator routine) { this.routine = routine; }
 
         /// <summary>Runs the routine to its next yield; false once it has ended.</summary>
         internal bool Step()
         {
             if (resumeAt > Time.time || lastFrame == Runtime.Frame) return true;
             lastFrame = Runtime.Frame;
-            while (stack.Count > 0)
-            {
-                IEnumerator top = stack.Peek();
-                if (!top.MoveNext()) { stack.Pop(); continue; }
-                if (top.Current is WaitForSeconds w) resumeAt = Time.time + w.seconds;
-                else if (top.Current is IEnumerator inner) { stack.Push(inner); continue; }
-                return true;
-            }
-            return false;
+            if (!routine.MoveNext()) return false;
+            if (routine.Current is WaitForSeconds w) resumeAt = Time.time + w.seconds;
+            return true;
         }
     }
 }
