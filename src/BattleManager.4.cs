@@ -13,14 +13,13 @@ public partial class BattleManager : MonoBehaviour
 			float e = Mathf.Round(((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f))) * 0.7f);
 			int f = (int)e;
 
-			// The clamp runs before the heal is added, so heroHp can end above FullHp here; the
-			// callers clamp again after this method returns.
+			// The heal is added first and clamped afterwards, so heroHp never ends above FullHp.
+			heroFinalHealNum.text = "" + f;
+			GameManager.instance.heroHp += f;
 			if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
 			{
 				GameManager.instance.heroHp = GameManager.instance.FullHp;
 			}
-			heroFinalHealNum.text = "" + f;
-			GameManager.instance.heroHp += f;
 		}
 		else if (bonusDam == 1)
 		{
@@ -30,12 +29,12 @@ public partial class BattleManager : MonoBehaviour
 			float h = Mathf.Round((g * 0.5f) + g);
 			int i = (int)h;
 
+			heroFinalHealNum.text = "" + i;
+			GameManager.instance.heroHp += i;
 			if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
 			{
 				GameManager.instance.heroHp = GameManager.instance.FullHp;
 			}
-			heroFinalHealNum.text = "" + i;
-			GameManager.instance.heroHp += i;
 		}
 		// A delay of 0 still defers the label until Unity's next Invoke pass, not inside this
 		// call.
@@ -46,8 +45,6 @@ public partial class BattleManager : MonoBehaviour
 		float m = GameManager.instance.heroHp;
 		float o = GameManager.instance.FullHp;
 
-		// The HP bar can read above 1 while heroHp is still over FullHp. NGUI clamps fillAmount to
-		// 0..1.
 		bHeroHpBar.fillAmount = (m * 1) / o;
 
 		// Each hero move uses one gauge point, and the gauge never drops below zero.
@@ -179,7 +176,6 @@ public partial class BattleManager : MonoBehaviour
 	{
 		HeroHealJin();
 
-		// The clamp is needed here because HeroHealJin adds the heal after its own clamp check.
 		if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
 		{
 			GameManager.instance.heroHp = GameManager.instance.FullHp;
@@ -401,8 +397,8 @@ public partial class BattleManager : MonoBehaviour
 	/// <summary>
 	/// This picks one finishing move per EnemyType. Each special sets a turn counter, shows its
 	/// icon and empties the monster gauge. FinalMonsterAttack branches leave the gauge for
-	/// HeroDamLabel1Normal to reset. An EnemyType outside 0..3 does nothing except schedule
-	/// FirstRSP.
+	/// HeroDamLabel1Normal to reset and the next round to the attack. An EnemyType outside 0..3
+	/// does nothing except schedule FirstRSP.
 	/// </summary>
 	public void MonsterFChoice()          //결정타 몬스터컨트롤
 	{
@@ -414,6 +410,7 @@ public partial class BattleManager : MonoBehaviour
 			if (i <= 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
+				return;
 			}
 			else if (i == 3)
 			{
@@ -449,6 +446,7 @@ public partial class BattleManager : MonoBehaviour
 			{
 
 				Invoke("FinalMonsterAttackNormal", 0f);
+				return;
 			}
 			else if (j >= 4)
 			{
@@ -505,6 +503,7 @@ public partial class BattleManager : MonoBehaviour
 			else if (l == 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
+				return;
 			}
 			else if (l == 3)
 			{
@@ -538,6 +537,7 @@ public partial class BattleManager : MonoBehaviour
 			if (i <= 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
+				return;
 			}
 			else if (i == 3)
 			{
@@ -571,6 +571,7 @@ public partial class BattleManager : MonoBehaviour
 			{
 
 				Invoke("FinalMonsterAttackNormal", 0f);
+				return;
 			}
 			else if (j >= 4)
 			{
@@ -623,6 +624,7 @@ public partial class BattleManager : MonoBehaviour
 			else if (l == 2)
 			{
 				Invoke("FinalMonsterAttackNormal", 0f);
+				return;
 			}
 			else if (l == 3)
 			{

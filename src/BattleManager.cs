@@ -826,7 +826,7 @@ public partial class BattleManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// For floors 0 to 5 this hides that floor's map monsters. The count per floor must not exceed
+	/// For floors 0 to 9 this hides that floor's map monsters. The count per floor must not exceed
 	/// the length of monsteres.
 	/// </summary>
 	public void MonLifeP()
@@ -891,10 +891,7 @@ public partial class BattleManager : MonoBehaviour
 
 			for (int a = 0; a < 44; a++)
 			{
-				int i = a;
-				EnemyBackChamF[i].SetActive(false);
-				EnemyBackChamL[i].SetActive(false);
-				EnemyBackChamR[i].SetActive(false);
+				MonsterLifeManager.instance.monsteres[a].SetActive(false);
 			}
 
 		}
@@ -903,10 +900,7 @@ public partial class BattleManager : MonoBehaviour
 
 			for (int a = 0; a < 71; a++)
 			{
-				int i = a;
-				EnemyBackChamF[i].SetActive(false);
-				EnemyBackChamL[i].SetActive(false);
-				EnemyBackChamR[i].SetActive(false);
+				MonsterLifeManager.instance.monsteres[a].SetActive(false);
 			}
 
 		}
@@ -915,10 +909,7 @@ public partial class BattleManager : MonoBehaviour
 
 			for (int a = 0; a < 34; a++)
 			{
-				int i = a;
-				EnemyBackChamF[i].SetActive(false);
-				EnemyBackChamL[i].SetActive(false);
-				EnemyBackChamR[i].SetActive(false);
+				MonsterLifeManager.instance.monsteres[a].SetActive(false);
 			}
 
 		}
@@ -927,10 +918,7 @@ public partial class BattleManager : MonoBehaviour
 
 			for (int a = 0; a < 34; a++)
 			{
-				int i = a;
-				EnemyBackChamF[i].SetActive(false);
-				EnemyBackChamL[i].SetActive(false);
-				EnemyBackChamR[i].SetActive(false);
+				MonsterLifeManager.instance.monsteres[a].SetActive(false);
 			}
 
 		}

@@ -702,9 +702,7 @@ public partial class BattleManager : MonoBehaviour {
                         GameManager.instance.heroHpLabel.text = GameManager.instance.heroHp + "/" + GameManager.instance.FullHp;
                         GameManager.instance.heroExpLabel.text = GameManager.instance.heroExp + "/" + GameManager.instance.FullExp;
                         GameManager.instance.statPointLabel.text = string.Empty + GameManager.instance.statPoint;
-                        // This overwrites the "exp/full" text set just above with the bare
-                        // experience value.
-                        GameManager.instance.heroExpLabel.text = string.Empty + GameManager.instance.heroExp;
+                        GameManager.instance.heroExpLabel.text = GameManager.instance.heroExp + "/" + GameManager.instance.FullExp;
                         GameManager.instance.heroExpBar.fillAmount = GameManager.instance.heroExp * 1f / GameManager.instance.FullExp;
                         GameManager.instance.heroHpBar.fillAmount = GameManager.instance.heroHp * 1f / GameManager.instance.FullHp;
                 }
@@ -912,8 +910,8 @@ public partial class BattleManager : MonoBehaviour {
         }
         /// <summary>
         /// Returns from battle to the map. It clears all battle timers and buffs, recomputes total
-        /// attack and defence from base stats plus equipment, restores map music, UI and normal
-        /// time, and refreshes every map label.
+        /// attack and defence from base stats plus equipment, restores map music (boss music after
+        /// the last boss), UI and normal time, and refreshes every map label.
         /// </summary>
         public void BattleOver()
         {
@@ -924,7 +922,7 @@ public partial class BattleManager : MonoBehaviour {
                         EventFloorManager.instance.eventDiaBlock.SetActive(true);
                         EventFloorManager.instance.eventDialog.SetActive(true);
                         // When the last-boss flag is set, the boss music and event dialog start
-                        // first. The nonBattleBg clip set below then replaces the boss music.
+                        // here, and the map music below is left out.
                         SoundManager.instance.normalBg.GetComponent<AudioSource>().clip = SoundManager.instance.BossBgm;
                         SoundManager.instance.normalBg.GetComponent<AudioSource>().Play();
                 }
@@ -953,8 +951,11 @@ public partial class BattleManager : MonoBehaviour {
                 // Totals are rebuilt from their parts, which removes any in-battle stat changes.
                 GameManager.instance.totalAtk = GameManager.instance.heroAtk + GameManager.instance.weaponATK + GameManager.instance.armorATK + GameManager.instance.ringATK;
                 GameManager.instance.totalDef = GameManager.instance.heroDfn + GameManager.instance.weaponDEF + GameManager.instance.armorDEF + GameManager.instance.ringDEF;
-                SoundManager.instance.normalBg.GetComponent<AudioSource>().clip = SoundManager.instance.nonBattleBg;
-                SoundManager.instance.normalBg.GetComponent<AudioSource>().Play();
+                if (EventFloorManager.instance.LastBossNum == 0)
+                {
+                        SoundManager.instance.normalBg.GetComponent<AudioSource>().clip = SoundManager.instance.nonBattleBg;
+                        SoundManager.instance.normalBg.GetComponent<AudioSource>().Play();
+                }
                 GameManager.instance.NormalUI[0].SetActive(true);
                 GameManager.instance.NormalUI[1].SetActive(true);
                 GameManager.instance.BattleUI[0].SetActive(false);

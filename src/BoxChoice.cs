@@ -41,9 +41,9 @@ public class BoxChoice : MonoBehaviour {
 
         if (ChangeBoxNum == 0)
         {
-            // Each branch sets only the stats it names. Other stats of the same slot keep their
-            // old values, so equipping this weapon leaves any earlier weaponDEF in place.
+            // Each branch sets both stats of its slot, so nothing of the item before it stays.
             GameManager.instance.weaponATK = 1;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 1;
             PlayerPrefs.SetInt("WeaponNum", 1);
             ItemLifeManager.instance.items[6].SetActive(false);
@@ -51,6 +51,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 1)
         {
             GameManager.instance.armorDEF = 1;
+            GameManager.instance.armorATK = 0;
             GameManager.instance.ArmorNum = 1;
             PlayerPrefs.SetInt("ArmorNum", 1);
             ItemLifeManager.instance.items[7].SetActive(false);
@@ -59,8 +60,6 @@ public class BoxChoice : MonoBehaviour {
         {
             GameManager.instance.ringATK = 1;
             GameManager.instance.ringNum = 1;
-            // This ring sets both ATK and DEF. Ring choices 3, 4 and others set only one of them,
-            // so the other stays from the ring before.
             GameManager.instance.ringDEF = 1;
             // Only the slot number is saved, not the stats, so the stats must be rebuilt from the
             // number when the game loads.
@@ -70,6 +69,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 3)
         {
             GameManager.instance.ringATK = 5;
+            GameManager.instance.ringDEF = 0;
             GameManager.instance.ringNum = 2;
             PlayerPrefs.SetInt("ringNum", 2);
             ItemLifeManager.instance.items[27].SetActive(false);
@@ -77,6 +77,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 4)
         {
             GameManager.instance.ringDEF = 5;
+            GameManager.instance.ringATK = 0;
             GameManager.instance.ringNum = 3;
             PlayerPrefs.SetInt("ringNum", 3);
             ItemLifeManager.instance.items[28].SetActive(false);
@@ -84,6 +85,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 5)
         {
             GameManager.instance.weaponATK = 5;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 3;
             PlayerPrefs.SetInt("WeaponNum", 3);
             ItemLifeManager.instance.items[29].SetActive(false);
@@ -91,6 +93,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 6)
         {
             GameManager.instance.armorDEF = 10;
+            GameManager.instance.armorATK = 0;
             GameManager.instance.ArmorNum = 4;
             PlayerPrefs.SetInt("ArmorNum", 4);
             ItemLifeManager.instance.items[30].SetActive(false);
@@ -98,6 +101,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 7)
         {
             GameManager.instance.weaponATK = 10;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 4;
             PlayerPrefs.SetInt("WeaponNum", 4);
             ItemLifeManager.instance.items[22].SetActive(false);
@@ -105,6 +109,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 8)
         {
             GameManager.instance.ringATK = 10;
+            GameManager.instance.ringDEF = 0;
             GameManager.instance.ringNum = 4;
             PlayerPrefs.SetInt("ringNum", 4);
             ItemLifeManager.instance.items[16].SetActive(false);
@@ -112,6 +117,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 9)
         {
             GameManager.instance.weaponATK = 35;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 5;
             PlayerPrefs.SetInt("WeaponNum", 5);
             ItemLifeManager.instance.items[36].SetActive(false);
@@ -119,6 +125,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 10)
         {
             GameManager.instance.armorDEF = 50;
+            GameManager.instance.armorATK = 0;
             GameManager.instance.ArmorNum = 7;
             PlayerPrefs.SetInt("ArmorNum", 7);
             ItemLifeManager.instance.items[37].SetActive(false);
@@ -126,6 +133,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 11)
         {
             GameManager.instance.ringDEF = 10;
+            GameManager.instance.ringATK = 0;
             GameManager.instance.ringNum = 5;
             PlayerPrefs.SetInt("ringNum", 5);
             ItemLifeManager.instance.items[38].SetActive(false);
@@ -133,6 +141,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 12)
         {
             GameManager.instance.armorDEF = 35;
+            GameManager.instance.armorATK = 0;
             GameManager.instance.ArmorNum = 6;
             PlayerPrefs.SetInt("ArmorNum", 6);
             ItemLifeManager.instance.items[23].SetActive(false);
@@ -155,8 +164,8 @@ public class BoxChoice : MonoBehaviour {
         }
         else if (ChangeBoxNum == 15)
         {
-            // This armor lowers attack by 20 in exchange for 150 DEF. Other armors never reset
-            // armorATK, so the -20 remains after switching to another armor.
+            // This armor lowers attack by 20 in exchange for 150 DEF. Other armors set armorATK
+            // back to 0.
             GameManager.instance.armorATK = -20;
             GameManager.instance.armorDEF = 150;
             GameManager.instance.ArmorNum = 8;
@@ -166,6 +175,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 16)
         {
             GameManager.instance.weaponATK = 70;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 7;
             PlayerPrefs.SetInt("WeaponNum", 7);
             ItemLifeManager.instance.items[17].SetActive(false);
@@ -173,6 +183,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 17)
         {
             GameManager.instance.ringATK = 30;
+            GameManager.instance.ringDEF = 0;
             GameManager.instance.ringNum = 7;
             PlayerPrefs.SetInt("ringNum", 7);
             ItemLifeManager.instance.items[18].SetActive(false);
@@ -180,6 +191,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 18)
         {
             GameManager.instance.weaponATK = 120;
+            GameManager.instance.weaponDEF = 0;
             GameManager.instance.WeaponNum = 8;
             PlayerPrefs.SetInt("WeaponNum", 8);
             ItemLifeManager.instance.items[15].SetActive(false);
@@ -195,6 +207,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 20)
         {
             GameManager.instance.armorDEF = 120;
+            GameManager.instance.armorATK = 0;
             GameManager.instance.ArmorNum = 9;
             PlayerPrefs.SetInt("ArmorNum", 9);
             ItemLifeManager.instance.items[17].SetActive(false);
@@ -202,6 +215,7 @@ public class BoxChoice : MonoBehaviour {
         else if (ChangeBoxNum == 21)
         {
             GameManager.instance.ringATK = 50;
+            GameManager.instance.ringDEF = 0;
             GameManager.instance.ringNum = 9;
             PlayerPrefs.SetInt("ringNum", 9);
             ItemLifeManager.instance.items[18].SetActive(false);

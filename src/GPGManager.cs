@@ -72,7 +72,9 @@ public class GPGManager : MonoBehaviour {
                 }
             });
         }
-        Social.ShowAchievementsUI();
+        else {
+            Social.ShowAchievementsUI();
+        }
     }
 
     //리더보드

@@ -322,7 +322,7 @@ public class GameManager : MonoBehaviour
 
         MainScene.instance.mLanguage = PlayerPrefs.GetInt("mLanguage");
 
-        gold = 888888888;
+        gold = PlayerPrefs.GetInt("MainGold");
         normalKey = PlayerPrefs.GetInt("MainNormalKey");
         rareKey = PlayerPrefs.GetInt("MainRareKey");
         uniqeKey = PlayerPrefs.GetInt("MainUniqeKey");

@@ -102,7 +102,7 @@ public class SwitchManager : MonoBehaviour
 		}
 		else if (lockNum[0] == 0 & lockNum[1] == 0 & lockNum[2] == 0 & lockNum[3] == 0)
 		{
-			BigDoor.SetActive(false);
+			BigDoor.SetActive(true);
 		}
 		if (lockNum[0] == 0)
 		{

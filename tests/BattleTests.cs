@@ -34,6 +34,12 @@ public class BattleTests
         Assert.Equal("30", p.Show("BattleManager.bMAtkLabel"));
         Assert.Equal("1", p.Show("GameManager.inGameMonLife[0]"));
         Assert.Contains("sound: battleBg", p.Out.ToString());
+
+        // On floors 6 to 9 too, the map's monsters are hidden while the battle lasts.
+        p = new Play().NewGame().Do("call StairMoveZone.Floor6F", "wait 0.2", "set GameManager.tutorialNum 0");
+        Assert.Equal("shown", p.Show("MonsterLifeManager.monsteres[1]"));
+        p.Do("touch MonsterManager " + Monster, "wait 1.1");
+        Assert.Equal("hidden", p.Show("MonsterLifeManager.monsteres[1]"));
     }
 
     [Fact]
@@ -150,6 +156,25 @@ public class BattleTests
         p.Do("set BattleManager.EnemyType 0", "call BattleManager.MonsterFChoice", "wait 0.1");
         BattleManager b = BattleManager.instance;
         Assert.True(b.MonsterReflect == 3 || b.MonsterBloodAbsorb == 4 || b.EnemyNumB[0].GetComponent<Animator>().lastTrigger == "FinalAttack");
+    }
+
+    [Fact]
+    public void B6_EnemyFinalAttackStartsTheNextRoundOnceAfterItsDamage()
+    {
+        Play p = Battle(monster: Monster.Replace("MonsterAtk=30", "MonsterAtk=2"));
+        foreach (string chooser in new[] { "MonsterFChoice", "MonsterFChoice2" })
+        {
+            int round = BattleManager.instance.FirstRSPNum;
+            // Seed 1 rolls the final attack for enemy type 0.
+            Random.InitState(1);
+            BattleManager.instance.heroDam.SetActive(false);
+            p.Do("set BattleManager.EnemyType 0", "call BattleManager." + chooser, "wait 1.75");
+            Assert.Equal("shown, trigger FinalAttack", p.Show("BattleManager.EnemyNumB[0]"));
+            Assert.Equal(round, BattleManager.instance.FirstRSPNum);
+            p.Do("wait 0.5");
+            Assert.Equal("shown", p.Show("BattleManager.heroDam"));
+            Assert.Equal(round + 1, BattleManager.instance.FirstRSPNum);
+        }
     }
 
     [Fact]

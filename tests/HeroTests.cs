@@ -21,10 +21,11 @@ public class HeroTests
     public void G1_ContinueRestoresTheRunAndHidesWhatWasTaken()
     {
         Play p = new Play().NewGame().Do("call GameManager.DfnUpgrade", "set GameManager.inGameMonLife[0] 1",
-            "set GameManager.inGameItemLife[4] 1", "set GameManager.normalKey 3", "touch SaveManager", "wait 0.5");
+            "set GameManager.inGameItemLife[4] 1", "set GameManager.normalKey 3", "set GameManager.gold 1234", "touch SaveManager", "wait 0.5");
         p = new Play(emptyPrefs: false).Title().Do("call MainScene.GameLoadBtn", "call SceneMove.NextScene", "wait 3.1");
         Assert.Equal("4", p.Show("GameManager.heroDfnLabel"));
         Assert.Equal("3", p.Show("GameManager.normalKey"));
+        Assert.Equal("1234", p.Show("GameManager.gold"));
         Assert.Equal("hidden", p.Show("MonsterLifeManager.monsteres[0]"));
         Assert.Equal("hidden", p.Show("ItemLifeManager.items[4]"));
         Assert.Equal("shown", p.Show("ItemLifeManager.items[5]"));

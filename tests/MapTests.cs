@@ -26,6 +26,13 @@ public class MapTests
         Assert.Equal("1", p.Show("GameManager.ringNum"));
         p.Do("call WeaponChoice.WeaponInforInput");
         Assert.DoesNotContain("exception", p.Out.ToString());
+
+        // An item takes over both stats of its slot: nothing of the one before stays.
+        foreach (string change in new[] { "15", "20", "13", "16", "14", "17" })
+            p.Do("set BoxChoice.ChangeBoxNum " + change, "call BoxChoice.EquipBoxItem");
+        Assert.Equal("0", p.Show("GameManager.armorATK"));
+        Assert.Equal("0", p.Show("GameManager.weaponDEF"));
+        Assert.Equal("0", p.Show("GameManager.ringDEF"));
     }
 
     [Fact]
@@ -82,6 +89,9 @@ public class MapTests
         p.Do("touch BtnCtl tempNum=3");
         Assert.Equal("hidden", p.Show("SwitchManager.BigDoor"));
         Assert.Equal("shown", p.Show("SwitchManager.mainLock[3]"));
+        for (int i = 0; i < 4; i++) p.Do("set SwitchManager.lockNum[" + i + "] 0");
+        p.Do("call SwitchManager.SetLockBtn");
+        Assert.Equal("shown", p.Show("SwitchManager.BigDoor"));
 
         for (int i = 0; i < 4; i++) PlayerPrefs.SetInt("MainLockNum[" + i + "]", 1);
         p.Do("load 4F", "wait 0.1");
@@ -221,10 +231,11 @@ public class MapTests
         Assert.InRange(camera.transform.position.x, 9.9f, 10f);
         Assert.Equal(-10f, camera.transform.position.z);
 
-        GameObject panel = new GameObject("panel");
+        GameObject panel = new GameObject("panel", false);
         panel.AddComponent<UIScaleAnimation>();
-        Assert.False(panel.activeSelf);
         panel.SetActive(true);
+        Assert.True(panel.activeSelf);
+        Assert.Equal(0f, panel.transform.localScale.x);
         p.Do("wait 0.6");
         Assert.Equal(1f, panel.transform.localScale.x);
         panel.SetActive(false);

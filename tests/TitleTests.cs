@@ -121,8 +121,12 @@ public class TitleTests
         p.Do("call GPGManager.ShowLeaderboardUI");
         Assert.Contains("leaderboard shown", p.Out.ToString());
         Assert.Equal("Please, Check your Internet Connection", p.Show("GPGManager.logtext"));
+        p.Do("call GPGManager.ShowAchievementUI");
+        Assert.DoesNotContain("achievements shown", p.Out.ToString());
 
         PlayGamesPlatform.SignInSucceeds = true;
+        p.Do("call GPGManager.ShowAchievementUI", "call GPGManager.ShowAchievementUI");
+        Assert.Equal(2, p.Out.ToString().Split("achievements shown").Length - 1);
         p.Do("call GPGManager.SignIn", "call GPGManager.SignOut");
         PlayGamesPlatform.SignInSucceeds = false;
         Assert.Equal("Logout susscessful!", p.Show("GPGManager.logtext"));

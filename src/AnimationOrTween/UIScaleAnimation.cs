@@ -37,7 +37,8 @@ public class UIScaleAnimation : MonoBehaviour
 	private AnimationCurve animationCurve = new AnimationCurve (new Keyframe (0f, 0f, 0f, 1f), new Keyframe (0.7f, 1.2f, 1f, 1f), new Keyframe (1f, 1f, 1f, 0f));
 
 	void Awake(){
-		setDisable ();
+		// Only zeroed here: deactivating would stop the first activation before its OnEnable.
+		this.gameObject.transform.localScale = new Vector3 (0f, 0f, 0f);
 	}
 
 	void OnEnable ()
