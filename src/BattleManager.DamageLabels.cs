@@ -77,10 +77,9 @@ public partial class BattleManager : MonoBehaviour
 			// gives a bonus of 13. Damage is then (10 + 2 + 13) * 3 - totalDef - rounded
 			// heroDEFInB. Note the buff is truncated to 2 inside that sum but rounded to 3 in the
 			// bonus.
-			float bonusDamR =  Mathf.Round((EnemyAtk + (int)(EnemyATKInB + 0.5f)) * 1f);
-			int bonusDamC = (int)bonusDamR;
+			int criticalBonus = (int)Mathf.Round((EnemyAtk + (int)(EnemyATKInB + 0.5f)) * 1f);
 
-			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB) + bonusDamC)*3) - GameManager.instance.totalDef - (int)(heroDEFInB + 0.5f);
+			int Dampoint =  ((EnemyAtk + (int)(EnemyATKInB) + criticalBonus)*3) - GameManager.instance.totalDef - (int)(heroDEFInB + 0.5f);
 			
 			if(Dampoint <= 0)
 			{
@@ -112,22 +111,22 @@ public partial class BattleManager : MonoBehaviour
 		
 		// The labels show totals with the buff rounded to nearest, which can differ by one from
 		// the truncated buff used in the enemy damage formula.
-		int totalATKPlusB1 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+		int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 		
-		bHeroAtkLabel.text = "" + totalATKPlusB1;
+		bHeroAtkLabel.text = "" + totalATKPlusB;
 		
-		int totalDEFPlusB1 = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
+		int totalDEFPlusB = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
 		
-		bHeroDfnLabel.text = "" + totalDEFPlusB1;
+		bHeroDfnLabel.text = "" + totalDEFPlusB;
 		
 		
 		
-		float heroHPbar1= GameManager.instance.heroHp;
-		float heroHPbarFull1 = GameManager.instance.FullHp;
+		float heroHPbar= GameManager.instance.heroHp;
+		float heroHPbarFull = GameManager.instance.FullHp;
 		
 		// The fill is the current-to-full HP ratio computed in float. A FullHp of 0 divides by
 		// zero and gives Infinity or NaN, and an HP below 0 gives a negative fill.
-		bHeroHpBar.fillAmount = (heroHPbar1 * 1/heroHPbarFull1);
+		bHeroHpBar.fillAmount = (heroHPbar * 1/heroHPbarFull);
 
 		//소울버스트 초기화
 		f_MskillGage = 0.0f;
@@ -196,10 +195,10 @@ public partial class BattleManager : MonoBehaviour
 		bHeroDfnLabel.text = "" + totalDEFPlusB;
 		
 		
-		float heroHPbar2= GameManager.instance.heroHp;
-		float heroHPbarFull2 = GameManager.instance.FullHp;
+		float heroHPbar= GameManager.instance.heroHp;
+		float heroHPbarFull = GameManager.instance.FullHp;
 		
-		bHeroHpBar.fillAmount = (heroHPbar2 * 1/heroHPbarFull2);
+		bHeroHpBar.fillAmount = (heroHPbar * 1/heroHPbarFull);
 		
 		//소울버스트 초기화
 		f_MskillGage = 0.0f;
@@ -261,10 +260,10 @@ public partial class BattleManager : MonoBehaviour
 		bHeroDfnLabel.text = "" + totalDEFPlusB;
 		
 		
-		float heroHPbarFinal= GameManager.instance.heroHp;
-		float heroHPbarFullFinal = GameManager.instance.FullHp;
+		float heroHPbar= GameManager.instance.heroHp;
+		float heroHPbarFull = GameManager.instance.FullHp;
 		
-		bHeroHpBar.fillAmount = (heroHPbarFinal * 1/heroHPbarFullFinal);
+		bHeroHpBar.fillAmount = (heroHPbar * 1/heroHPbarFull);
 		
 		//소울버스트 초기화
 		f_MskillGage = 0.0f;
@@ -295,8 +294,8 @@ public partial class BattleManager : MonoBehaviour
 			HeroAttackMotion.GetComponent<Animator>().SetTrigger("Shock"); 
 		}
 		
-		float totalATKPlusB2 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-		float totalATKPlusR = Mathf.Round(totalATKPlusB2);
+		float totalATKFloat = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+		float totalATKPlusR = Mathf.Round(totalATKFloat);
 		int totalATKPlusC = (int)(totalATKPlusR + 0.5f);
 		
 		// This damage ignores enemy defence and is five times the hero's buffed attack. Example:
@@ -329,10 +328,10 @@ public partial class BattleManager : MonoBehaviour
 		bHeroDfnLabel.text = "" + totalDEFPlusB;
 		
 		
-		float heroHPbarFinal = GameManager.instance.heroHp;
-		float heroHPbarFullFinal = GameManager.instance.FullHp;
+		float heroHPbar = GameManager.instance.heroHp;
+		float heroHPbarFull = GameManager.instance.FullHp;
 		
-		bHeroHpBar.fillAmount = (heroHPbarFinal * 1/heroHPbarFullFinal);
+		bHeroHpBar.fillAmount = (heroHPbar * 1/heroHPbarFull);
 		
 		//소울버스트 초기화
 		f_MskillGage = 0.0f;
@@ -362,19 +361,19 @@ public partial class BattleManager : MonoBehaviour
 		bHeroLvLabel.text = "" + GameManager.instance.heroLv;
 		bHeroHpLabel.text = GameManager.instance.heroHp + " / " + GameManager.instance.FullHp;
 		
-		int totalATKPlusB3 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+		int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 		
-		bHeroAtkLabel.text = "" + totalATKPlusB3;
+		bHeroAtkLabel.text = "" + totalATKPlusB;
 		
-		int totalDEFPlusB3 = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
+		int totalDEFPlusB = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
 		
-		bHeroDfnLabel.text = "" + totalDEFPlusB3;
+		bHeroDfnLabel.text = "" + totalDEFPlusB;
 		
 		
-		float heroHPbar3= GameManager.instance.heroHp;
-		float heroHPbarFull3 = GameManager.instance.FullHp;
+		float heroHPbar= GameManager.instance.heroHp;
+		float heroHPbarFull = GameManager.instance.FullHp;
 		
-		bHeroHpBar.fillAmount = (heroHPbar3 * 1/heroHPbarFull3);
+		bHeroHpBar.fillAmount = (heroHPbar * 1/heroHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -395,9 +394,9 @@ public partial class BattleManager : MonoBehaviour
 		// still refreshes the labels and resets the gauge.
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB4 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB4 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			// Cancel forces 0 before the clamp and still plays the AtkCancel effect. With a cancel
 			// active, the shown number is always 0 and EnemyHp does not change.
@@ -420,12 +419,11 @@ public partial class BattleManager : MonoBehaviour
 			// The critical bonus is half the buffed attack, rounded by Mathf.Round, which sends .5
 			// to the nearest even number. A total of 25 gives 12 and 27 gives 14, so the crit hit
 			// is 37 or 41 before defence.
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB4 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB4 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -447,18 +445,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus4 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus4;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus4 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus4;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar4= EnemyHp;
-		float monsterHPbarFull4 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar4 * 1/monsterHPbarFull4);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -474,9 +472,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB5 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB5 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -494,12 +492,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB5 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB5 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -519,18 +516,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus5 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus5;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus5 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus5;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar5= EnemyHp;
-		float monsterHPbarFull5 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar5 * 1/monsterHPbarFull5);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -545,9 +542,9 @@ public partial class BattleManager : MonoBehaviour
 
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB6 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB6 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -565,12 +562,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB6 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB6 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -591,18 +587,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus6 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus6;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus6 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus6;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar6= EnemyHp;
-		float monsterHPbarFull6 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar6 * 1/monsterHPbarFull6);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -615,9 +611,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB7 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB7 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -635,12 +631,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB7 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB7 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -661,18 +656,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus7 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus7;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus7 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus7;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar7= EnemyHp;
-		float monsterHPbarFull7 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar7 * 1/monsterHPbarFull7);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -685,9 +680,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB8 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB8 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -705,12 +700,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB8 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB8 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -731,18 +725,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus8 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus8;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus8 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus8;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar8= EnemyHp;
-		float monsterHPbarFull8 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar8 * 1/monsterHPbarFull8);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -755,9 +749,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB9 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB9 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -775,12 +769,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB9 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB9 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -801,18 +794,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus9 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus9;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus9 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus9;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar9= EnemyHp;
-		float monsterHPbarFull9 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar9 * 1/monsterHPbarFull9);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -825,9 +818,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB10 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB10 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -845,12 +838,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB10 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB10 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -871,18 +863,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus10 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus10;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus10 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus10;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar10= EnemyHp;
-		float monsterHPbarFull10 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar10 * 1/monsterHPbarFull10);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -895,9 +887,9 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if(bonusDam == 0)
 		{
-			int totalATKPlusB11 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 
-			int Dampoint = totalATKPlusB11 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -915,12 +907,11 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusBR = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-			int totalATKPlusBC = (int)totalATKPlusBR;
+			int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
 
-			int totalATKPlusB11 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + totalATKPlusBC;
+			int totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 
-			int Dampoint = totalATKPlusB11 - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+			int Dampoint = totalATKPlusB - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -941,18 +932,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus11 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus11;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus11 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus11;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar11= EnemyHp;
-		float monsterHPbarFull11 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar11 * 1/monsterHPbarFull11);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -987,12 +978,11 @@ public partial class BattleManager : MonoBehaviour
 
 		if(bonusDam == 0)
 		{
-			float totalATKPlusB4 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-			float totalATKPlusR = Mathf.Round(totalATKPlusB4);
-			int totalATKPlusC = (int)(totalATKPlusR + 0.5f);
-
+			float totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			float totalATKPlusR = Mathf.Round(totalATKPlusB);
+			
 			// Here the clamp only changes anything when attack or buff values are negative.
-			int Dampoint = totalATKPlusC;
+			int Dampoint = (int)(totalATKPlusR + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -1010,14 +1000,13 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusB4 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			float totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
 			// The critical hit here is 1.5 times the buffed attack, rounded once, with no defence
 			// taken off. Example: 25 + 12.5 = 37.5 rounds to 38 (nearest even), and the +0.5 cast
 			// keeps 38.
-			float totalATKPlusR = Mathf.Round(totalATKPlusB4 + totalATKPlusB4 * 0.5f);
-			int totalATKPlusC = (int)(totalATKPlusR + 0.5f);
-			
-			int Dampoint = totalATKPlusC;
+			float totalATKPlusR = Mathf.Round(totalATKPlusB + totalATKPlusB * 0.5f);
+						
+			int Dampoint = (int)(totalATKPlusR + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -1039,18 +1028,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus4 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus4;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus4 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus4;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar4= EnemyHp;
-		float monsterHPbarFull4 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar4 * 1/monsterHPbarFull4);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;
@@ -1065,11 +1054,10 @@ public partial class BattleManager : MonoBehaviour
 
 		if(bonusDam == 0)
 		{
-			float totalATKPlusB5 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-			float totalATKPlusR = Mathf.Round(totalATKPlusB5);
-			int totalATKPlusC = (int)(totalATKPlusR + 0.5f);
-
-			int Dampoint = totalATKPlusC;
+			float totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			float totalATKPlusR = Mathf.Round(totalATKPlusB);
+			
+			int Dampoint = (int)(totalATKPlusR + 0.5f);
 
 			if(MonsterAtkCancel >= 1)
 			{
@@ -1088,11 +1076,10 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if(bonusDam == 1)
 		{
-			float totalATKPlusB5 = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-			float totalATKPlusR = Mathf.Round(totalATKPlusB5 + totalATKPlusB5 * 0.5f);
-			int totalATKPlusC = (int)(totalATKPlusR + 0.5f);
-			
-			int Dampoint = totalATKPlusC;
+			float totalATKPlusB = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			float totalATKPlusR = Mathf.Round(totalATKPlusB + totalATKPlusB * 0.5f);
+						
+			int Dampoint = (int)(totalATKPlusR + 0.5f);
 			
 			if(MonsterAtkCancel >= 1)
 			{
@@ -1113,18 +1100,18 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		
-		int totalDEFPlus5 = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+		int totalDEFPlus = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
 		
-		bMDfnLabel.text = "" + totalDEFPlus5;
+		bMDfnLabel.text = "" + totalDEFPlus;
 		
-		int totalATKPlus5 = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+		int totalATKPlus = EnemyAtk + (int)(EnemyATKInB + 0.5f);
 		
-		bMAtkLabel.text = "" + totalATKPlus5;
+		bMAtkLabel.text = "" + totalATKPlus;
 		
-		float monsterHPbar5= EnemyHp;
-		float monsterHPbarFull5 = EnemyFullHp;
+		float monsterHPbar= EnemyHp;
+		float monsterHPbarFull = EnemyFullHp;
 		
-		bMHpBar.fillAmount = (monsterHPbar5 * 1/monsterHPbarFull5);
+		bMHpBar.fillAmount = (monsterHPbar * 1/monsterHPbarFull);
 		
 		//소울버스트 초기화
 		f_skillGage = 0.0f;

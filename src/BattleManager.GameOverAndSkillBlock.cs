@@ -159,9 +159,8 @@ public partial class BattleManager : MonoBehaviour
             // The hero comes back with 10% of full HP, rounded. For example, FullHp 155 gives
             // 15.5, which Mathf.Round makes 16. Halves round to even, so 25 gives 2.5, which
             // becomes 2.
-            float playerHpGive = Mathf.Round(GameManager.instance.FullHp * 0.1f);
-            int playerHpRe = (int)playerHpGive;
-            PlayerPrefs.SetInt("MainHeroHp", playerHpRe);
+            int revivedHp = (int)Mathf.Round(GameManager.instance.FullHp * 0.1f);
+            PlayerPrefs.SetInt("MainHeroHp", revivedHp);
         }           
     }
 

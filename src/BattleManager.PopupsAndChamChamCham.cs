@@ -37,7 +37,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum3.text = "" + (int)(n_doAtk);
+            enemyDamNum3.text = "" + n_doAtk;
             // HP is not clamped here, so it can go negative. The label below can then show a value
             // under zero.
             EnemyHp = EnemyHp - n_doAtk;
@@ -58,7 +58,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum3.text = "" + (int)(n_doAtk);
+            enemyDamNum3.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
                                
         }
@@ -75,9 +75,9 @@ public partial class BattleManager : MonoBehaviour
 
         // Both values are converted to float before the divide, so the bar fills by fraction
         // rather than by integer division. 30 of 120 HP gives 0.25. EnemyFullHp must not be zero.
-        float value5 = EnemyHp;
-        float value6 = EnemyFullHp;
-        bMHpBar.fillAmount = value5 * 1f / value6;
+        float enemyHpFloat = EnemyHp;
+        float enemyFullHpFloat = EnemyFullHp;
+        bMHpBar.fillAmount = enemyHpFloat * 1f / enemyFullHpFloat;
 
         // Every hero hit empties the skill gauge.
         f_skillGage = 0f;
@@ -103,7 +103,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum4.text = "" + (int)(n_doAtk);
+            enemyDamNum4.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
         }
 
@@ -121,7 +121,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum4.text = "" + (int)(n_doAtk);
+            enemyDamNum4.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
             
         }
@@ -134,9 +134,9 @@ public partial class BattleManager : MonoBehaviour
         int n_enemyMon_Atk = this.EnemyAtk + (int)(EnemyATKInB + 0.5f);
         bMAtkLabel.text = "" + n_enemyMon_Atk;
 
-        float value5 = EnemyHp;
-        float value6 = EnemyFullHp;
-        bMHpBar.fillAmount = value5 * 1f / value6;
+        float enemyHpFloat = EnemyHp;
+        float enemyFullHpFloat = EnemyFullHp;
+        bMHpBar.fillAmount = enemyHpFloat * 1f / enemyFullHpFloat;
 
         f_skillGage = 0f;
         f_skillBar.fillAmount = f_skillGage * 1f / f_Full_skillGage;
@@ -160,7 +160,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum5.text = "" + (int)(n_doAtk);
+            enemyDamNum5.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
         }
 
@@ -178,7 +178,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum5.text = "" + (int)(n_doAtk);
+            enemyDamNum5.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
           
         }
@@ -191,9 +191,9 @@ public partial class BattleManager : MonoBehaviour
         int n_enemyMon_Atk = this.EnemyAtk + (int)(EnemyATKInB + 0.5f);
         bMAtkLabel.text = "" + n_enemyMon_Atk;
 
-        float value5 = EnemyHp;
-        float value6 = EnemyFullHp;
-        bMHpBar.fillAmount = value5 * 1f / value6;
+        float enemyHpFloat = EnemyHp;
+        float enemyFullHpFloat = EnemyFullHp;
+        bMHpBar.fillAmount = enemyHpFloat * 1f / enemyFullHpFloat;
 
         f_skillGage = 0f;
         f_skillBar.fillAmount = f_skillGage * 1f / f_Full_skillGage;
@@ -220,7 +220,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum6.text = "" + (int)(n_doAtk);
+            enemyDamNum6.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
         }
 
@@ -238,7 +238,7 @@ public partial class BattleManager : MonoBehaviour
             {
                 n_doAtk = 0;
             }
-            enemyDamNum6.text = "" + (int)(n_doAtk);
+            enemyDamNum6.text = "" + n_doAtk;
             EnemyHp = EnemyHp - n_doAtk;
           
         }
@@ -251,9 +251,9 @@ public partial class BattleManager : MonoBehaviour
         int n_enemyMon_Atk = this.EnemyAtk + (int)(EnemyATKInB + 0.5f);
         bMAtkLabel.text = "" + n_enemyMon_Atk;
 
-        float value5 = EnemyHp;
-        float value6 = EnemyFullHp;
-        bMHpBar.fillAmount = value5 * 1f / value6;
+        float enemyHpFloat = EnemyHp;
+        float enemyFullHpFloat = EnemyFullHp;
+        bMHpBar.fillAmount = enemyHpFloat * 1f / enemyFullHpFloat;
 
         f_skillGage = 0f;
         f_skillBar.fillAmount = f_skillGage * 1f / f_Full_skillGage;
@@ -645,19 +645,17 @@ public partial class BattleManager : MonoBehaviour
                 {
                     if (EnemyType == 0 || EnemyType == 3)
                     {
-                        int d = UnityEngine.Random.Range(6, 10);
-                        string dd = d.ToString();
+                        string handTrigger = UnityEngine.Random.Range(6, 10).ToString();
                         // A zero-delay Invoke runs StillPower on a later frame, not inside this
                         // call.
                         Invoke("StillPower", 0f);
-                        ChamHand.GetComponent<Animator>().SetTrigger(dd);
+                        ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                     }
                     else if (EnemyType == 1 || EnemyType == 2)
                     {
-                        int c = UnityEngine.Random.Range(0, 3);
-                        string cc = c.ToString();
-                        Invoke("StillPower", 0f); ;
-                        ChamHand.GetComponent<Animator>().SetTrigger(cc);
+                        string handTrigger = UnityEngine.Random.Range(0, 3).ToString();
+                        Invoke("StillPower", 0f);
+                        ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                     }
                 }
 
@@ -665,17 +663,15 @@ public partial class BattleManager : MonoBehaviour
                 {
                     if (EnemyType == 0 || EnemyType == 3)
                     {
-                        int c = UnityEngine.Random.Range(3, 6);
-                        string cc = c.ToString();
-                        Invoke("StillPower", 0f); ;
-                        ChamHand.GetComponent<Animator>().SetTrigger(cc);
+                        string handTrigger = UnityEngine.Random.Range(3, 6).ToString();
+                        Invoke("StillPower", 0f);
+                        ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                     }
                     else if (EnemyType == 1 || EnemyType == 2)
                     {
-                        int d = UnityEngine.Random.Range(6, 10);
-                        string dd = d.ToString();
+                        string handTrigger = UnityEngine.Random.Range(6, 10).ToString();
                         Invoke("StillPower", 0f);
-                        ChamHand.GetComponent<Animator>().SetTrigger(dd);
+                        ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                     }
                 }
 
@@ -685,17 +681,15 @@ public partial class BattleManager : MonoBehaviour
             {
                 if (EnemyType == 0 || EnemyType == 3)
                 {
-                    int c = UnityEngine.Random.Range(3, 6);
-                    string cc = c.ToString();
-                    Invoke("StillPower", 0f); ;
-                    ChamHand.GetComponent<Animator>().SetTrigger(cc);
+                    string handTrigger = UnityEngine.Random.Range(3, 6).ToString();
+                    Invoke("StillPower", 0f);
+                    ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                 }
                 else if (EnemyType == 1 || EnemyType == 2)
                 {
-                    int d = UnityEngine.Random.Range(6, 10);
-                    string dd = d.ToString();
+                    string handTrigger = UnityEngine.Random.Range(6, 10).ToString();
                     Invoke("StillPower", 0f);
-                    ChamHand.GetComponent<Animator>().SetTrigger(dd);
+                    ChamHand.GetComponent<Animator>().SetTrigger(handTrigger);
                 }
             }
         }

@@ -214,47 +214,46 @@ public partial class BattleManager : MonoBehaviour
         {
             // Example: EnemyAtk 10, EnemyATKInB 2.6, totalDef 5 and heroDEFInB 1.7 give 10 + 2 - 5
             // - 1 = 6. Negative results clamp to 0.
-            int EDmg2 = EnemyAtk + (int)EnemyATKInB- GameManager.instance.totalDef - (int)heroDEFInB;
-            if (EDmg2 <= 0)
+            int damage = EnemyAtk + (int)EnemyATKInB- GameManager.instance.totalDef - (int)heroDEFInB;
+            if (damage <= 0)
             {
-                EDmg2 = 0;
+                damage = 0;
             }
-            heroDamNum.text = "" + EDmg2;
+            heroDamNum.text = "" + damage;
             Invoke("HeroDamLabel", 0.6f);
             // Blood absorb heals the enemy by exactly the damage dealt, so a clamped 0 heals
             // nothing.
             if (MonsterBloodAbsorb >= 1)
             {
-                EnemyHp = EnemyHp + EDmg2;
+                EnemyHp = EnemyHp + damage;
                 Invoke("EnemyHealLabel2", 1f);
-                enemyHealNum2.text = "" + EDmg2;
+                enemyHealNum2.text = "" + damage;
                 Invoke("HeroBloodAni", 0);
             }
             // heroHp is not clamped here and can drop below zero.
-            GameManager.instance.heroHp -= EDmg2;
+            GameManager.instance.heroHp -= damage;
         }
         else if (bonusDam >= 1)
         {
-            // A critical adds the enemy's rounded attack once more. With the numbers above, EDmg =
-            // 10 + 3 = 13 and EDmg1 = 10 + 2 + 13 - 5 - 1 = 19.
-            float EDmtmp = Mathf.Round(EnemyAtk + (int)(EnemyATKInB + 0.5f));
-            int EDmg = (int)EDmtmp;
-            int EDmg1 = EnemyAtk + (int)EnemyATKInB + EDmg - GameManager.instance.totalDef- (int)heroDEFInB;
+            // A critical adds the enemy's rounded attack once more. With the numbers above,
+            // criticalBonus = 10 + 3 = 13 and damage = 10 + 2 + 13 - 5 - 1 = 19.
+            int criticalBonus = (int)Mathf.Round(EnemyAtk + (int)(EnemyATKInB + 0.5f));
+            int damage = EnemyAtk + (int)EnemyATKInB + criticalBonus - GameManager.instance.totalDef- (int)heroDEFInB;
             CriticalLabel.SetActive(true);
-            if (EDmg1 <= 0)
+            if (damage <= 0)
             {
-                EDmg1 = 0;
+                damage = 0;
             }
-            heroDamNum.text = "" + EDmg1;
+            heroDamNum.text = "" + damage;
             Invoke("HeroDamLabel", 0.6f);
             if (MonsterBloodAbsorb >= 1)
             {
-                EnemyHp = EnemyHp + EDmg1;
+                EnemyHp = EnemyHp + damage;
                 Invoke("EnemyHealLabel2", 1f);
-                enemyHealNum2.text = "" + EDmg1;
+                enemyHealNum2.text = "" + damage;
                 Invoke("HeroBloodAni", 0);
             }
-            GameManager.instance.heroHp -= EDmg1;
+            GameManager.instance.heroHp -= damage;
         }
         bHeroLvLabel.text = "" + GameManager.instance.heroLv;
         bHeroHpLabel.text = "" + GameManager.instance.heroHp + " / " + GameManager.instance.FullHp;
@@ -262,9 +261,7 @@ public partial class BattleManager : MonoBehaviour
         bHeroAtkLabel.text = "" + HeroAtkTtl;
         int HeroDfnTtl = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
         bHeroDfnLabel.text = "" + HeroDfnTtl;
-        float fullHeroHp = (float)GameManager.instance.heroHp;
-        float HHp = (float)GameManager.instance.FullHp;
-        bHeroHpBar.fillAmount = fullHeroHp * 1f / HHp;
+        bHeroHpBar.fillAmount = GameManager.instance.heroHp * 1f / GameManager.instance.FullHp;
 		
 		if (MainScene.instance.gameModeNum == 1) {
 			// Gauge gains depend on game mode, and modes other than 1 and 2 gain nothing.
@@ -315,12 +312,12 @@ public partial class BattleManager : MonoBehaviour
                     }
                     else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                     {
-                        int ChamChamEn = UnityEngine.Random.Range(0, 3);
-                        if (ChamChamEn < 2)
+                        int roll = UnityEngine.Random.Range(0, 3);
+                        if (roll < 2)
                         {
                             Invoke("MonsterFChoice", 1f);
                         }
-                        else if (ChamChamEn >= 2)
+                        else if (roll >= 2)
                         {
                             Invoke("EnemyAttack", 1f);
                         }
@@ -364,12 +361,12 @@ public partial class BattleManager : MonoBehaviour
                 }
                 else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                 {
-                    int ChamChamEn = UnityEngine.Random.Range(0, 3);
-                    if (ChamChamEn < 2)
+                    int roll = UnityEngine.Random.Range(0, 3);
+                    if (roll < 2)
                     {
                         Invoke("MonsterFChoice", 1f);
                     }
-                    else if (ChamChamEn >= 2)
+                    else if (roll >= 2)
                     {
                         Invoke("EnemyAttack", 1f);
                     }
@@ -413,12 +410,12 @@ public partial class BattleManager : MonoBehaviour
                     }
                     else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                     {
-                        int ChamChamEn = UnityEngine.Random.Range(0, 3);
-                        if (ChamChamEn < 2)
+                        int roll = UnityEngine.Random.Range(0, 3);
+                        if (roll < 2)
                         {
                             Invoke("MonsterFChoice", 1f);
                         }
-                        else if (ChamChamEn >= 2)
+                        else if (roll >= 2)
                         {
                             Invoke("EnemyAttack", 1f);
                         }
@@ -460,12 +457,12 @@ public partial class BattleManager : MonoBehaviour
                 }
                 else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                 {
-                    int ChamChamEn = UnityEngine.Random.Range(0, 3);
-                    if (ChamChamEn < 2)
+                    int roll = UnityEngine.Random.Range(0, 3);
+                    if (roll < 2)
                     {
                         Invoke("MonsterFChoice", 1f);
                     }
-                    else if (ChamChamEn >= 2)
+                    else if (roll >= 2)
                     {
                         Invoke("EnemyAttack", 1f);
                     }
@@ -536,9 +533,7 @@ public partial class BattleManager : MonoBehaviour
                 bMDfnLabel.text = "" + EnemyDfnTtl;
                 int EnemyAtkTtl = EnemyAtk + (int)(EnemyATKInB + 0.5f);
                 bMAtkLabel.text = "" + EnemyAtkTtl;
-                float fullMHp = (float)EnemyHp;
-                float MHp = (float)EnemyFullHp;
-                bMHpBar.fillAmount = fullMHp * 1f / MHp;
+                bMHpBar.fillAmount = EnemyHp * 1f / EnemyFullHp;
             }
             else if (bonusDam == 1)
             {
@@ -546,9 +541,8 @@ public partial class BattleManager : MonoBehaviour
                 // rounds .5 to the even value. Example: totalAtk 20 and heroATKInB 1.5 give 22,
                 // half 11, total 33; against EnemyDfn 8 and EnemyDEFInB 0.4 that deals 33 - 8 - 0
                 // = 25. A total of 21 would add 10, not 11.
-                float HeroAtkTtltmp = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-                int HeroAtkTtl2 = (int)HeroAtkTtltmp;
-                int HeroAtkTtl = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + HeroAtkTtl2;
+                int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
+                int HeroAtkTtl = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
 				int EDmg = HeroAtkTtl - EnemyDfn -(int)(EnemyDEFInB + 0.5f);
                 if (MonsterAtkCancel >= 1)
                 {
@@ -572,9 +566,7 @@ public partial class BattleManager : MonoBehaviour
                 bMDfnLabel.text = "" + EnemyDfnTtl;
                 int EnemyAtkTtl = EnemyAtk + (int)(EnemyATKInB + 0.5f);
                 bMAtkLabel.text = "" + EnemyAtkTtl;
-                float fullMHp = (float)EnemyHp;
-                float MHp = (float)EnemyFullHp;
-                bMHpBar.fillAmount = fullMHp * 1f / MHp;
+                bMHpBar.fillAmount = EnemyHp * 1f / EnemyFullHp;
             }
 			if (MainScene.instance.gameModeNum == 1) {
 				f_MskillGage += 2f;
@@ -655,72 +647,72 @@ public partial class BattleManager : MonoBehaviour
                 {
                     // Each finalSkillTypeNum from 0 to 2 picks one of five runes with equal odds.
                     // Other values leave every rune hidden.
-                    int Fsk = UnityEngine.Random.Range(0, 5);
-                    if (Fsk == 0)
+                    int roll = UnityEngine.Random.Range(0, 5);
+                    if (roll == 0)
                     {
                         runeRand[0].SetActive(true);
                     }
-                    else if (Fsk == 1)
+                    else if (roll == 1)
                     {
                         runeRand[1].SetActive(true);
                     }
-                    else if (Fsk == 2)
+                    else if (roll == 2)
                     {
                         runeRand[2].SetActive(true);
                     }
-                    else if (Fsk == 3)
+                    else if (roll == 3)
                     {
                         runeRand[3].SetActive(true);
                     }
-                    else if (Fsk >= 4)
+                    else if (roll >= 4)
                     {
                         runeRand[4].SetActive(true);
                     }
                 }
                 else if (finalSkillTypeNum == 1)
                 {
-                    int Fsk = UnityEngine.Random.Range(0, 5);
-                    if (Fsk == 0)
+                    int roll = UnityEngine.Random.Range(0, 5);
+                    if (roll == 0)
                     {
                         runeRand[0].SetActive(true);
                     }
-                    else if (Fsk == 1)
+                    else if (roll == 1)
                     {
                         runeRand[1].SetActive(true);
                     }
-                    else if (Fsk == 2)
+                    else if (roll == 2)
                     {
                         runeRand[2].SetActive(true);
                     }
-                    else if (Fsk == 3)
+                    else if (roll == 3)
                     {
                         runeRand[3].SetActive(true);
                     }
-                    else if (Fsk >= 4)
+                    else if (roll >= 4)
                     {
                         runeRand[4].SetActive(true);
                     }
                 }
                 else if (finalSkillTypeNum == 2)
                 {
-                    int Fsk = UnityEngine.Random.Range(0, 5);
-                    if (Fsk == 0)
+                    int roll = UnityEngine.Random.Range(0, 5);
+                    if (roll == 0)
                     {
                         runeRand[0].SetActive(true);
                     }
-                    else if (Fsk == 1)
+                    else if (roll == 1)
                     {
                         runeRand[1].SetActive(true);
                     }
-                    else if (Fsk == 2)
+                    else if (roll == 2)
                     {
                         runeRand[2].SetActive(true);
                     }
-                    else if (Fsk == 3)
+                    else if (roll == 3)
                     {
                         runeRand[3].SetActive(true);
                     }
-                    else if (Fsk >= 4)
+                    else if (roll >= 4)
                     {
                         runeRand[4].SetActive(true);
                     }
@@ -786,15 +778,12 @@ public partial class BattleManager : MonoBehaviour
             bMDfnLabel.text = "" + EnemyDfnTtl;
             int EnemyAtkTtl = EnemyAtk + (int)(EnemyATKInB + 0.5f);
             bMAtkLabel.text = "" + EnemyAtkTtl;
-            float fullMHp = (float)EnemyHp;
-            float MHp = (float)EnemyFullHp;
-            bMHpBar.fillAmount = fullMHp * 1f / MHp;
+            bMHpBar.fillAmount = EnemyHp * 1f / EnemyFullHp;
         }
         else if (bonusDam == 1)
         {
-            float HeroAtkTtltmp = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
-            int HeroAtkTtl2 = (int)HeroAtkTtltmp;
-            int HeroAtkTtl = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + HeroAtkTtl2;
+            int bonusAtk = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.5f);
+            int HeroAtkTtl = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f) + bonusAtk;
             int EDmg = HeroAtkTtl - EnemyDfn -(int)(EnemyDEFInB + 0.5f);
             if (MonsterAtkCancel >= 1)
             {
@@ -818,9 +807,7 @@ public partial class BattleManager : MonoBehaviour
             bMDfnLabel.text = "" + EnemyDfnTtl;
             int EnemyAtkTtl = EnemyAtk + (int)(EnemyATKInB + 0.5f);
             bMAtkLabel.text = "" + EnemyAtkTtl;
-            float fullMHp = (float)EnemyHp;
-            float MHp = (float)EnemyFullHp;
-            bMHpBar.fillAmount = fullMHp * 1f / MHp;
+            bMHpBar.fillAmount = EnemyHp * 1f / EnemyFullHp;
         }
 		if (MainScene.instance.gameModeNum == 1) {
 			f_MskillGage += 2f;

@@ -18,11 +18,10 @@ public partial class BattleManager : MonoBehaviour
         {
             // Heals 5% of FullHp. Mathf.Round sends .5 to the even number, so FullHp 250 gives
             // 12.5, which heals 12, while FullHp 270 gives 13.5, which heals 14.
-            float healValue = Mathf.Round(GameManager.instance.FullHp * 0.05f);
-            int healValueF = (int)healValue;
-            GameManager.instance.heroHp = GameManager.instance.heroHp + healValueF;
+            int healValue = (int)Mathf.Round(GameManager.instance.FullHp * 0.05f);
+            GameManager.instance.heroHp = GameManager.instance.heroHp + healValue;
 
-            heroHealPotionNum.text = "" + healValueF;
+            heroHealPotionNum.text = "" + healValue;
 
             // The heal is added first and clamped afterwards, so heroHp never stays above FullHp.
             if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
@@ -452,12 +451,12 @@ public partial class BattleManager : MonoBehaviour
         heroDialogNum = 0;
         SkillWindow.SetActive(false);
         // The monster's displayed DEF and ATK include its buffs, rounded as they are for the hero.
-        int enemyAtk = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
-        bMDfnLabel.text = "" + enemyAtk;
+        int enemyDfn = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+        bMDfnLabel.text = "" + enemyDfn;
 
-        int enemyDfn = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+        int enemyAtk = EnemyAtk + (int)(EnemyATKInB + 0.5f);
       
-        bMAtkLabel.text = "" + enemyDfn;
+        bMAtkLabel.text = "" + enemyAtk;
 
         // When the battle is already over, the round UI that was just opened is closed again and
         // the result screen takes over. This has to run after the setup above so the flags end in
@@ -495,34 +494,30 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
             // The exclusive maximum gives 0 or 1, an even split between the two lines.
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[0].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[7].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
             // The result is 0 to 2, a one-in-three chance for each line.
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[0].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[7].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[14].SetActive(true);
             }
@@ -537,32 +532,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[1].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[8].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[1].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[8].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[15].SetActive(true);
             }
@@ -577,32 +568,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[2].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[9].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[2].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[9].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[16].SetActive(true);
             }
@@ -617,32 +604,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[3].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[10].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[3].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[10].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[17].SetActive(true);
             }
@@ -657,32 +640,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[4].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[11].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[4].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[11].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[18].SetActive(true);
             }
@@ -697,32 +676,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[5].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[12].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[5].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[12].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[19].SetActive(true);
             }
@@ -737,32 +712,28 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (MainScene.instance.stageFloor == 4 || MainScene.instance.stageFloor == 5 || MainScene.instance.stageFloor == 6)
         {
-            int DialogNum_t;
-
-            DialogNum_t = Random.Range(0, 2);
-            if (DialogNum_t == 0)
+            int line = Random.Range(0, 2);
+            if (line == 0)
             {
                 DialogBattle[6].SetActive(true);
             }
-            else if (DialogNum_t >= 1)
+            else if (line >= 1)
             {
                 DialogBattle[13].SetActive(true);
             }
         }
         else if (MainScene.instance.stageFloor >= 7)
         {
-            int DialogNum;
-
-            DialogNum = Random.Range(0, 3);
-            if (DialogNum == 0)
+            int line = Random.Range(0, 3);
+            if (line == 0)
             {
                 DialogBattle[6].SetActive(true);
             }
-            else if (DialogNum == 1)
+            else if (line == 1)
             {
                 DialogBattle[13].SetActive(true);
             }
-            else if (DialogNum >= 2)
+            else if (line >= 2)
             {
                 DialogBattle[20].SetActive(true);
             }
@@ -780,21 +751,20 @@ public partial class BattleManager : MonoBehaviour
 
         if (bonusDam == 0)
         {
-            float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.8f);
-            int heroDamFloat = (int)heroDam;
+            int heroDamage = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.8f);
 
             // An active attack cancel zeroes the damage before it is applied, so EnemyHp does not
             // change.
             if (MonsterAtkCancel >= 1)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
             
             // Clamping at zero keeps a negative result from raising EnemyHp.
-            if(heroDamFloat <= 0)
+            if(heroDamage <= 0)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
             }
 
             // Reflect only schedules the hero-side label and animation here. The damage computed
@@ -805,8 +775,8 @@ public partial class BattleManager : MonoBehaviour
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
 
-            enemyDamNum.text = "" + heroDamFloat;
-            EnemyHp = EnemyHp - heroDamFloat;
+            enemyDamNum.text = "" + heroDamage;
+            EnemyHp = EnemyHp - heroDamage;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -825,21 +795,19 @@ public partial class BattleManager : MonoBehaviour
             float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.8f);
             // The bonus is half the base hit, rounded on its own, so base 13 gives a bonus of
             // Mathf.Round(6.5), which is 6, for a total of 19.
-            float heroBonusDam = Mathf.Round(heroDam * 0.5f);
-            int heroBonusDamFloat = (int)heroBonusDam;
+            int heroBonusDam = (int)Mathf.Round(heroDam * 0.5f);
 
-            float heroDam2 = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 0.8f);
-            int heroResultDamFloat = (int)heroDam2 + heroBonusDamFloat;
+            int heroResultDam = (int)heroDam + heroBonusDam;
 
             if (MonsterAtkCancel >= 1)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
 
-            if (heroResultDamFloat <= 0)
+            if (heroResultDam <= 0)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
             }
 
             if (MonsterReflect >= 1)
@@ -847,8 +815,8 @@ public partial class BattleManager : MonoBehaviour
                 Invoke("HeroDamLabel2", 1.2f);
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
-            enemyDamNum.text = "" + heroResultDamFloat;
-            EnemyHp = EnemyHp - heroResultDamFloat;
+            enemyDamNum.text = "" + heroResultDam;
+            EnemyHp = EnemyHp - heroResultDam;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -905,18 +873,17 @@ public partial class BattleManager : MonoBehaviour
 
         if (bonusDam == 0)
         {
-            float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 1.3f);
-            int heroDamFloat = (int)heroDam - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+            int heroDamage = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 1.3f) - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 
             if (MonsterAtkCancel >= 1)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
 
-            if (heroDamFloat <= 0)
+            if (heroDamage <= 0)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
             }
 
             if (MonsterReflect >= 1)
@@ -925,8 +892,8 @@ public partial class BattleManager : MonoBehaviour
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
 
-            enemyDamNum.text = "" + heroDamFloat;
-            EnemyHp = EnemyHp - heroDamFloat;
+            enemyDamNum.text = "" + heroDamage;
+            EnemyHp = EnemyHp - heroDamage;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -943,23 +910,21 @@ public partial class BattleManager : MonoBehaviour
         else if (bonusDam == 1)
         {
             float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 1.3f);
-            float heroBonusDam = Mathf.Round(heroDam * 0.5f);
-            int heroBonusDamFloat = (int)heroBonusDam;
+            int heroBonusDam = (int)Mathf.Round(heroDam * 0.5f);
 
-            float heroDam2 = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 1.3f);
             // Defense is subtracted after the bonus is added, so the bonus is not reduced by
             // defense.
-            int heroResultDamFloat = (int)heroDam2 + heroBonusDamFloat - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+            int heroResultDam = (int)heroDam + heroBonusDam - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 
             if (MonsterAtkCancel >= 1)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
 
-            if (heroResultDamFloat <= 0)
+            if (heroResultDam <= 0)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
             }
 
             if (MonsterReflect >= 1)
@@ -967,8 +932,8 @@ public partial class BattleManager : MonoBehaviour
                 Invoke("HeroDamLabel2", 1.2f);
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
-                enemyDamNum.text = "" + heroResultDamFloat;
-            EnemyHp = EnemyHp - heroResultDamFloat;
+                enemyDamNum.text = "" + heroResultDam;
+            EnemyHp = EnemyHp - heroResultDam;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -1022,18 +987,17 @@ public partial class BattleManager : MonoBehaviour
 
         if (bonusDam == 0)
         {
-            float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 3f);
-            int heroDamFloat = (int)heroDam - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+            int heroDamage = (int)Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 3f) - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 
             if (MonsterAtkCancel >= 1)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
 
-            if (heroDamFloat <= 0)
+            if (heroDamage <= 0)
             {
-                heroDamFloat = 0;
+                heroDamage = 0;
             }
 
             if (MonsterReflect >= 1)
@@ -1041,8 +1005,8 @@ public partial class BattleManager : MonoBehaviour
                 Invoke("HeroDamLabel2", 1.2f);
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
-            enemyDamNum9.text = "" + heroDamFloat;
-            EnemyHp = EnemyHp - heroDamFloat;
+            enemyDamNum9.text = "" + heroDamage;
+            EnemyHp = EnemyHp - heroDamage;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -1059,21 +1023,19 @@ public partial class BattleManager : MonoBehaviour
         else if (bonusDam == 1)
         {
             float heroDam = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 3f);
-            float heroBonusDam = Mathf.Round(heroDam * 0.5f);
-            int heroBonusDamFloat = (int)heroBonusDam;
+            int heroBonusDam = (int)Mathf.Round(heroDam * 0.5f);
 
-            float heroDam2 = Mathf.Round((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f)) * 3f);
-            int heroResultDamFloat = (int)heroDam2 + heroBonusDamFloat - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
+            int heroResultDam = (int)heroDam + heroBonusDam - EnemyDfn - (int)(EnemyDEFInB + 0.5f);
 
             if (MonsterAtkCancel >= 1)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("AtkCancel");
             }
 
-            if (heroResultDamFloat <= 0)
+            if (heroResultDam <= 0)
             {
-                heroResultDamFloat = 0;
+                heroResultDam = 0;
             }
 
             if (MonsterReflect >= 1)
@@ -1082,8 +1044,8 @@ public partial class BattleManager : MonoBehaviour
                 MonsterFinalEffect.GetComponent<Animator>().SetTrigger("Reflect");
             }
 
-            enemyDamNum9.text = "" + heroResultDamFloat;
-            EnemyHp = EnemyHp - heroResultDamFloat;
+            enemyDamNum9.text = "" + heroResultDam;
+            EnemyHp = EnemyHp - heroResultDam;
             bMLvLabel.text = "" + EnemyLv;
             bMHpLabel.text = "" + EnemyHp + " / " + EnemyFullHp;
 
@@ -1126,12 +1088,11 @@ public partial class BattleManager : MonoBehaviour
 
         // The HP cost is taken even when the hit is cancelled or reflected. Nothing here clamps
         // heroHp, so it can drop to zero or below until the next FirstRSP check.
-        float heroBloodDam = Mathf.Round(GameManager.instance.FullHp * 0.1f);
-        int heroBloodDamFloat = (int)heroBloodDam;
+        int heroBloodDam = (int)Mathf.Round(GameManager.instance.FullHp * 0.1f);
 
-        GameManager.instance.heroHp = GameManager.instance.heroHp - heroBloodDamFloat;
+        GameManager.instance.heroHp = GameManager.instance.heroHp - heroBloodDam;
 
-        heroDamNum.text = "" + heroBloodDamFloat;
+        heroDamNum.text = "" + heroBloodDam;
         Invoke("HeroDamLabel", 0.7f);
 
         bHeroHpLabel.text = "" + GameManager.instance.heroHp + " / " + GameManager.instance.FullHp;
@@ -1151,8 +1112,7 @@ public partial class BattleManager : MonoBehaviour
         HeroAttackMotion.GetComponent<Animator>().SetTrigger("Defend");
         if (bonusDam == 0)
         {
-            float heroDef = GameManager.instance.totalDef;
-            heroDEFInB = Mathf.Round(heroDef);
+            heroDEFInB = Mathf.Round(GameManager.instance.totalDef);
             // Setting the count to 3 gives two more rounds with the bonus under FirstRSP's
             // end-at-1 rule. Defending again resets the count rather than stacking it.
             H_defCountNum = 3;
@@ -1164,8 +1124,7 @@ public partial class BattleManager : MonoBehaviour
         }
         else if (bonusDam == 1)
         {
-            float heroDef = GameManager.instance.totalDef + GameManager.instance.totalDef * 0.5f;
-            heroDEFInB = Mathf.Round(heroDef);
+            heroDEFInB = Mathf.Round(GameManager.instance.totalDef + GameManager.instance.totalDef * 0.5f);
             H_defCountNum = 3;
             defLabel.text = "" + H_defCountNum;
             heroHealNum.text = "" + heroDEFInB;

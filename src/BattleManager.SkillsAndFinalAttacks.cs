@@ -10,12 +10,11 @@ public partial class BattleManager : MonoBehaviour
 		{
 			// Heal is 70% of the shown attack stat (base plus buff, rounded). Example: totalAtk
 			// 20, heroATKInB 10 gives (20 + 10) * 0.7 = 21.
-			float e = Mathf.Round(((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f))) * 0.7f);
-			int f = (int)e;
+			int heal = (int)Mathf.Round(((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f))) * 0.7f);
 
 			// The heal is added first and clamped afterwards, so heroHp never ends above FullHp.
-			heroFinalHealNum.text = "" + f;
-			GameManager.instance.heroHp += f;
+			heroFinalHealNum.text = "" + heal;
+			GameManager.instance.heroHp += heal;
 			if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
 			{
 				GameManager.instance.heroHp = GameManager.instance.FullHp;
@@ -23,14 +22,13 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if (bonusDam == 1)
 		{
-			float g = Mathf.Round(((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f))) * 0.7f);
+			float baseHeal = Mathf.Round(((GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f))) * 0.7f);
 			// With bonusDam 1 the heal is 1.5 times the normal heal, rounded. Example: a base of
 			// 21 gives round(31.5) = 32.
-			float h = Mathf.Round((g * 0.5f) + g);
-			int i = (int)h;
+			int heal = (int)Mathf.Round((baseHeal * 0.5f) + baseHeal);
 
-			heroFinalHealNum.text = "" + i;
-			GameManager.instance.heroHp += i;
+			heroFinalHealNum.text = "" + heal;
+			GameManager.instance.heroHp += heal;
 			if (GameManager.instance.heroHp >= GameManager.instance.FullHp)
 			{
 				GameManager.instance.heroHp = GameManager.instance.FullHp;
@@ -42,10 +40,10 @@ public partial class BattleManager : MonoBehaviour
 		
 		bHeroLvLabel.text = "" + GameManager.instance.heroLv;
 		bHeroHpLabel.text = GameManager.instance.heroHp + " / " + GameManager.instance.FullHp;
-		float m = GameManager.instance.heroHp;
-		float o = GameManager.instance.FullHp;
+		float heroHpFloat = GameManager.instance.heroHp;
+		float FullHpFloat = GameManager.instance.FullHp;
 
-		bHeroHpBar.fillAmount = (m * 1) / o;
+		bHeroHpBar.fillAmount = (heroHpFloat * 1) / FullHpFloat;
 
 		// Each hero move uses one gauge point, and the gauge never drops below zero.
 		f_skillGage--;
@@ -63,12 +61,9 @@ public partial class BattleManager : MonoBehaviour
 
 		if (bonusDam == 0)
 		{
-			float k = 0;
-			k = GameManager.instance.totalAtk;
-
 			// The buff equals the full base attack, so the shown attack doubles. Example: totalAtk
 			// 20 gives heroATKInB 20 and a label of 40.
-			heroATKInB = Mathf.Round(k);
+			heroATKInB = Mathf.Round(GameManager.instance.totalAtk);
 			// The buff lasts for three counted turns, and every use resets it to 3 rather than
 			// adding to it.
 			H_atkCountNum = 3;
@@ -77,8 +72,8 @@ public partial class BattleManager : MonoBehaviour
 
 			// Adding 0.5 before the int cast rounds the stored buff to the nearest whole number
 			// for display.
-			int i = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-			bHeroAtkLabel.text = "" + i;
+			int heroAtk = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			bHeroAtkLabel.text = "" + heroAtk;
 
 
 		}
@@ -86,14 +81,13 @@ public partial class BattleManager : MonoBehaviour
 		{
 			// With bonusDam 1 the buff is 1.5 times the base attack. Example: totalAtk 20 gives a
 			// buff of 30 and a shown attack of 50.
-			float m = GameManager.instance.totalAtk + GameManager.instance.totalAtk * 0.5f;
-			heroATKInB = Mathf.Round(m);
+			heroATKInB = Mathf.Round(GameManager.instance.totalAtk + GameManager.instance.totalAtk * 0.5f);
 			H_atkCountNum = 3;
 			atkLabel.text = "" + H_atkCountNum;
 			heroAtkNum.text = "" + heroATKInB;
 
-			int j = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-			bHeroAtkLabel.text = "" + j;
+			int heroAtk = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+			bHeroAtkLabel.text = "" + heroAtk;
 		}
 
 		f_skillGage--;
@@ -315,46 +309,46 @@ public partial class BattleManager : MonoBehaviour
 	public void MonsterDefend()
 	{
 		EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Defend");
-		// Random.Range with ints leaves out the upper bound, so k is 0..4. That gives a normal
+		// Random.Range with ints leaves out the upper bound, so roll is 0..4. That gives a normal
 		// defend 4 times in 5 and a critical 1 time in 5.
-		int k = Random.Range(0, 5);
-		if (k <= 3)
+		int roll = Random.Range(0, 5);
+		if (roll <= 3)
 		{
 
-			float c = EnemyDfn;
+			float defBuff = EnemyDfn;
 			// The buff has a floor of 1, so an enemy with zero defense still gets a visible buff.
-			if (c <= 1)
+			if (defBuff <= 1)
 			{
-				c = 1;
+				defBuff = 1;
 			}
-			EnemyDEFInB = Mathf.Round(c);
+			EnemyDEFInB = Mathf.Round(defBuff);
 
 			E_defCountNum = 3;
 			E_defLabel.text = "" + E_defCountNum;
 			enemyHealNum.text = "" + EnemyDEFInB;
 
-			int j = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
-			bMDfnLabel.text = "" + j;
+			int enemyDfn = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+			bMDfnLabel.text = "" + enemyDfn;
 
 			SkillIcon[2].SetActive(true);
 		}
-		else if (k >= 4)
+		else if (roll >= 4)
 		{
 			CriticalLabel.SetActive(true);
 
 			// A critical defend gives a 1.5 times buff. Example: EnemyDfn 10 gives a buff of 15
 			// and a shown defense of 25.
-			float e = EnemyDfn + EnemyDfn * 0.5f;
-			if (e <= 1)
+			float defBuff = EnemyDfn + EnemyDfn * 0.5f;
+			if (defBuff <= 1)
 			{
-				e = 1;
+				defBuff = 1;
 			}
-			EnemyDEFInB = Mathf.Round(e);
+			EnemyDEFInB = Mathf.Round(defBuff);
 			E_defCountNum = 3;
 			E_defLabel.text = "" + E_defCountNum;
 			enemyHealNum.text = "" + EnemyDEFInB;
-			int i = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
-			bMDfnLabel.text = "" + i;
+			int enemyDfn = EnemyDfn + (int)(EnemyDEFInB + 0.5f);
+			bMDfnLabel.text = "" + enemyDfn;
 			SkillIcon[2].SetActive(true);
 		}
 		Invoke("EnemyHealLabel", 0.6f);
@@ -367,14 +361,13 @@ public partial class BattleManager : MonoBehaviour
 		// critical case the buff is twice the base attack.
 		if (bonusDam < 1)
 		{
-			float a = EnemyAtk;
-			EnemyATKInB = Mathf.Round(a);
+			EnemyATKInB = Mathf.Round(EnemyAtk);
 			E_atkCountNum = 3;
 			E_atkLabel.text = "" + E_atkCountNum;
 			enemyAtkNum.text = "" + EnemyATKInB;
 
-			int j = EnemyAtk + (int)(EnemyATKInB + 0.5f);
-			bMAtkLabel.text = "" + j;
+			int enemyAtk = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+			bMAtkLabel.text = "" + enemyAtk;
 			SkillIcon[3].SetActive(true);
 		}
 		else if (bonusDam >= 1)
@@ -382,13 +375,12 @@ public partial class BattleManager : MonoBehaviour
 			CriticalLabel.SetActive(true);
 
 			// Example: EnemyAtk 8 gives EnemyATKInB 16 and a shown attack of 24.
-			float e = EnemyAtk + EnemyAtk;
-			EnemyATKInB = Mathf.Round(e);
+			EnemyATKInB = Mathf.Round(EnemyAtk + EnemyAtk);
 			E_atkCountNum = 3;
 			E_atkLabel.text = "" + E_atkCountNum;
 			enemyAtkNum.text = "" + EnemyATKInB;
-			int i = EnemyAtk + (int)(EnemyATKInB + 0.5f);
-			bMAtkLabel.text = "" + i;
+			int enemyAtk = EnemyAtk + (int)(EnemyATKInB + 0.5f);
+			bMAtkLabel.text = "" + enemyAtk;
 			SkillIcon[3].SetActive(true);
 		}
 		Invoke("EnemyAtkLabel", 0.6f);
@@ -405,14 +397,14 @@ public partial class BattleManager : MonoBehaviour
 		if (EnemyType == 0)
 		{
 			// For type 0 the roll is 0..4: attack 3 in 5, reflect 1 in 5, blood absorb 1 in 5.
-			int i = Random.Range(0, 5);
+			int roll = Random.Range(0, 5);
 
-			if (i <= 2)
+			if (roll <= 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
 				return;
 			}
-			else if (i == 3)
+			else if (roll == 3)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -420,7 +412,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (i >= 4)
+			else if (roll >= 4)
 			{
 				MonsterBloodAbsorb = 4;
 				E_QuestionLabel4.text = "" + MonsterBloodAbsorb;
@@ -433,8 +425,8 @@ public partial class BattleManager : MonoBehaviour
 		{
 			// For type 1 the roll is 0..5: attack cancel 3 in 6, normal final attack 1 in 6, blood
 			// absorb 2 in 6.
-			int j = Random.Range(0, 6);
-			if (j <= 2)
+			int roll = Random.Range(0, 6);
+			if (roll <= 2)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -442,13 +434,13 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (j == 3)
+			else if (roll == 3)
 			{
 
 				Invoke("FinalMonsterAttackNormal", 0f);
 				return;
 			}
-			else if (j >= 4)
+			else if (roll >= 4)
 			{
 				MonsterBloodAbsorb = 4;
 				E_QuestionLabel4.text = "" + MonsterBloodAbsorb;
@@ -461,8 +453,8 @@ public partial class BattleManager : MonoBehaviour
 		{
 			// For type 2 the roll is 0..5: reflect 2 in 6, final cancel 2 in 6, attack cancel 2 in
 			// 6. There is no direct attack.
-			int k = Random.Range(0, 6);
-			if (k <= 1)
+			int roll = Random.Range(0, 6);
+			if (roll <= 1)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -470,7 +462,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (k == 2 || k == 3)
+			else if (roll == 2 || roll == 3)
 			{
 				MonsterFinalCancel = 4;
 				E_QuestionLabel3.text = "" + MonsterFinalCancel;
@@ -478,7 +470,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (k >= 4)
+			else if (roll >= 4)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -491,8 +483,8 @@ public partial class BattleManager : MonoBehaviour
 		{
 			// For type 3 the roll is 0..5: final cancel 2 in 6, final attack 1 in 6, attack cancel
 			// 1 in 6, reflect 2 in 6.
-			int l = Random.Range(0, 6);
-			if (l <= 1)
+			int roll = Random.Range(0, 6);
+			if (roll <= 1)
 			{
 				MonsterFinalCancel = 4;
 				E_QuestionLabel3.text = "" + MonsterFinalCancel;
@@ -500,12 +492,12 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (l == 2)
+			else if (roll == 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
 				return;
 			}
-			else if (l == 3)
+			else if (roll == 3)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -513,7 +505,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (l >= 4)
+			else if (roll >= 4)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -532,14 +524,14 @@ public partial class BattleManager : MonoBehaviour
 	{
 		if (EnemyType == 0)
 		{
-			int i = Random.Range(0, 5);
+			int roll = Random.Range(0, 5);
 
-			if (i <= 2)
+			if (roll <= 2)
 			{
 				Invoke("FinalMonsterAttack", 0f);
 				return;
 			}
-			else if (i == 3)
+			else if (roll == 3)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -547,7 +539,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (i >= 4)
+			else if (roll >= 4)
 			{
 				MonsterBloodAbsorb = 4;
 				E_QuestionLabel4.text = "" + MonsterBloodAbsorb;
@@ -558,8 +550,8 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if (EnemyType == 1)
 		{
-			int j = Random.Range(0, 6);
-			if (j <= 2)
+			int roll = Random.Range(0, 6);
+			if (roll <= 2)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -567,13 +559,13 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (j == 3)
+			else if (roll == 3)
 			{
 
 				Invoke("FinalMonsterAttackNormal", 0f);
 				return;
 			}
-			else if (j >= 4)
+			else if (roll >= 4)
 			{
 				MonsterBloodAbsorb = 4;
 				E_QuestionLabel4.text = "" + MonsterBloodAbsorb;
@@ -584,8 +576,8 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if (EnemyType == 2)
 		{
-			int k = Random.Range(0, 6);
-			if (k <= 1)
+			int roll = Random.Range(0, 6);
+			if (roll <= 1)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -593,7 +585,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (k == 2 || k == 3)
+			else if (roll == 2 || roll == 3)
 			{
 				MonsterFinalCancel = 4;
 				E_QuestionLabel3.text = "" + MonsterFinalCancel;
@@ -601,7 +593,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (k >= 4)
+			else if (roll >= 4)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -612,8 +604,8 @@ public partial class BattleManager : MonoBehaviour
 		}
 		else if (EnemyType == 3)
 		{
-			int l = Random.Range(0, 6);
-			if (l <= 1)
+			int roll = Random.Range(0, 6);
+			if (roll <= 1)
 			{
 				MonsterFinalCancel = 4;
 				E_QuestionLabel3.text = "" + MonsterFinalCancel;
@@ -621,12 +613,12 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (l == 2)
+			else if (roll == 2)
 			{
 				Invoke("FinalMonsterAttackNormal", 0f);
 				return;
 			}
-			else if (l == 3)
+			else if (roll == 3)
 			{
 				MonsterAtkCancel = 3;
 				E_QuestionLabel.text = "" + MonsterAtkCancel;
@@ -634,7 +626,7 @@ public partial class BattleManager : MonoBehaviour
 				EnemyNumB[EnemyListNum].GetComponent<Animator>().SetTrigger("Random");
 				f_MskillGage = 0f;
 			}
-			else if (l >= 4)
+			else if (roll >= 4)
 			{
 				MonsterReflect = 3;
 				E_QuestionLabel2.text = "" + MonsterReflect;
@@ -686,12 +678,12 @@ public partial class BattleManager : MonoBehaviour
 					{
 						// While a buff is active, the enemy takes no new buff. It uses its
 						// finishing move 2 in 3 and attacks 1 in 3.
-						int i = Random.Range(0, 3);
-						if (i < 2)
+						int roll = Random.Range(0, 3);
+						if (roll < 2)
 						{
 							Invoke("MonsterFChoice", 0f);
 						}
-						else if (i >= 2)
+						else if (roll >= 2)
 						{
 							Invoke("EnemyAttack", 0f);
 						}
@@ -752,12 +744,12 @@ public partial class BattleManager : MonoBehaviour
 
 					else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
 					{
-						int i = Random.Range(0, 3);
-						if (i < 2)
+						int roll = Random.Range(0, 3);
+						if (roll < 2)
 						{
 							Invoke("MonsterFChoice", 0f);
 						}
-						else if (i >= 2)
+						else if (roll >= 2)
 						{
 							Invoke("EnemyAttack", 0f);
 						}
@@ -993,48 +985,47 @@ public partial class BattleManager : MonoBehaviour
 
 
 		// The roll is 0..4, giving normal damage 4 in 5 and a critical hit 1 in 5.
-		int i = Random.Range(0, 5);
-		if (i <= 3)
+		int roll = Random.Range(0, 5);
+		if (roll <= 3)
 		{
 			// The buff is cut toward zero here, not rounded as in the labels. Damage is never
 			// negative.
-			int j = EnemyAtk + (int)(EnemyATKInB);
-			if (j <= 0)
+			int damage = EnemyAtk + (int)(EnemyATKInB);
+			if (damage <= 0)
 			{
-				j = 0;
+				damage = 0;
 			}
-			heroDamNum.text = "" + j;
-			GameManager.instance.heroHp -= j;
+			heroDamNum.text = "" + damage;
+			GameManager.instance.heroHp -= damage;
 			Invoke("HeroDamLabel", 0f);
 			if(MonsterBloodAbsorb>=1)
 			{
 				// Blood absorb heals the enemy by the same amount the hero lost, with no cap at
 				// EnemyFullHp.
-				EnemyHp = EnemyHp + j;
+				EnemyHp = EnemyHp + damage;
 				Invoke("EnemyHealLabel2", 1f);
-				enemyHealNum2.text = "" + j;
+				enemyHealNum2.text = "" + damage;
 				Invoke("HeroBloodAni", 0f);
 			}
 		}
-		else if (i >= 4)
+		else if (roll >= 4)
 		{
 			CriticalLabel.SetActive(true);
 			// A critical adds half the rounded attack again. Example: EnemyAtk 10, buff 4 gives
-			// round(7) = 7, so g = 14 + 7 = 21.
-			float e = Mathf.Round((EnemyAtk + (int)(EnemyATKInB + 0.5f)) * 0.5f);
-			int f = (int)e;
+			// round(7) = 7, so damage = 14 + 7 = 21.
+			int criticalBonus = (int)Mathf.Round((EnemyAtk + (int)(EnemyATKInB + 0.5f)) * 0.5f);
 
-			int g = EnemyAtk + (int)(EnemyATKInB) + f;
-			heroDamNum.text = "" + g;
+			int damage = EnemyAtk + (int)(EnemyATKInB) + criticalBonus;
+			heroDamNum.text = "" + damage;
 			// heroHp can go below zero here, and this method does not clamp it or check for
 			// defeat.
-			GameManager.instance.heroHp -= g;
+			GameManager.instance.heroHp -= damage;
 			Invoke("HeroDamLabel", 0f);
 			if (MonsterBloodAbsorb >= 1)
 			{
-				EnemyHp = EnemyHp + g;
+				EnemyHp = EnemyHp + damage;
 				Invoke("EnemyHealLabel2", 1f);
-				enemyHealNum2.text = "" + g;
+				enemyHealNum2.text = "" + damage;
 				Invoke("HeroBloodAni", 0f);
 			}
 		}
@@ -1043,16 +1034,16 @@ public partial class BattleManager : MonoBehaviour
 		bHeroLvLabel.text = "" + GameManager.instance.heroLv;
 		bHeroHpLabel.text = GameManager.instance.heroHp + " / " + GameManager.instance.FullHp;
 
-		int h = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
-		bHeroAtkLabel.text = "" + h;
+		int heroAtk = GameManager.instance.totalAtk + (int)(heroATKInB + 0.5f);
+		bHeroAtkLabel.text = "" + heroAtk;
 
-		int i2 = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
-		bHeroDfnLabel.text = "" + i2;
+		int heroDfn = GameManager.instance.totalDef + (int)(heroDEFInB + 0.5f);
+		bHeroDfnLabel.text = "" + heroDfn;
 
-		float m = GameManager.instance.heroHp;
-		float o = GameManager.instance.FullHp;
+		float heroHpFloat = GameManager.instance.heroHp;
+		float FullHpFloat = GameManager.instance.FullHp;
 
-		bHeroHpBar.fillAmount = (m * 1) / o;
+		bHeroHpBar.fillAmount = (heroHpFloat * 1) / FullHpFloat;
 
 		// Every finishing monster attack empties the monster gauge.
 		f_MskillGage = 0f;

@@ -223,17 +223,17 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         if (CCCTime >= CCCTime_Delay)
                         {
-                                int ri = Random.Range(0, 3);
-                                if (ri == 0)
+                                int roll = Random.Range(0, 3);
+                                if (roll == 0)
                                 {
                                         ChamLeft();
                                 }
-                                else if (ri == 1)
+                                else if (roll == 1)
                                 {
                                         ChamCenter();
 
                                 }
-                                else if (ri >= 2)
+                                else if (roll >= 2)
                                 {
                                         ChamRight();
                                 }
@@ -389,13 +389,13 @@ public partial class BattleManager : MonoBehaviour {
                                                 }
                                                 else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                                                 {
-                                                        int chH = Random.Range(0, 3);
-                                                        if (chH < 2)
+                                                        int roll = Random.Range(0, 3);
+                                                        if (roll < 2)
                                                         {
                                                                 MonsterFChoice();
 
                                                         }
-                                                        else if (chH >= 2)
+                                                        else if (roll >= 2)
                                                         {
                                                                 Invoke("EnemyAttack", 0);
                                                         }
@@ -454,13 +454,13 @@ public partial class BattleManager : MonoBehaviour {
                                                 }
                                                 else if (EnemyDEFInB > 0 || EnemyATKInB > 0)
                                                 {
-                                                        int chE = Random.Range(0, 3);
-                                                        if (chE < 2)
+                                                        int roll = Random.Range(0, 3);
+                                                        if (roll < 2)
                                                         {
                                                                 MonsterFChoice();
 
                                                         }
-                                                        else if (chE >= 2)
+                                                        else if (roll >= 2)
                                                         {
                                                                 Invoke("EnemyAttack", 0);
                                                         }
@@ -744,12 +744,12 @@ public partial class BattleManager : MonoBehaviour {
                         // as many entries as this count (11 here).
                         for (int i = 0; i < 11; i++)
                         {
-                                int num = i + 1;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 1;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -759,12 +759,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 43; i++)
                         {
-                                int num = i + 12;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 12;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -774,12 +774,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 21; i++)
                         {
-                                int num = i + 55;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 55;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -789,12 +789,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 66; i++)
                         {
-                                int num = i + 76;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 76;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -804,12 +804,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 41; i++)
                         {
-                                int num = i + 142;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 142;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -819,12 +819,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 44; i++)
                         {
-                                int num = i + 183;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 183;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -834,12 +834,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 71; i++)
                         {
-                                int num = i + 227;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 227;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -849,12 +849,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 34; i++)
                         {
-                                int num = i + 298;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 298;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }
@@ -864,12 +864,12 @@ public partial class BattleManager : MonoBehaviour {
                 {
                         for (int i = 0; i < 34; i++)
                         {
-                                int num = i + 332;
-                                if (GameManager.instance.inGameMonLife[num] == 1)
+                                int slot = i + 332;
+                                if (GameManager.instance.inGameMonLife[slot] == 1)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(false);
                                 }
-                                else if (GameManager.instance.inGameMonLife[num] == 0)
+                                else if (GameManager.instance.inGameMonLife[slot] == 0)
                                 {
                                         MonsterLifeManager.instance.monsteres[i].SetActive(true);
                                 }

@@ -477,12 +477,12 @@ public partial class BattleManager : MonoBehaviour
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
 		// Adding 0.5 and truncating rounds a non-negative buff to the nearest whole number, so 2.5
-		// shows as 3. Both buffs were just reset to 0, so the labels show the base stats. testNum
-		// and testNum2 are reused at the end of this method.
-		int testNum = EnemyDfn + (int)(EnemyDEFInB+0.5f);
-		bMDfnLabel.text = "" +  testNum;
-		int testNum2 = EnemyAtk + (int)(EnemyATKInB+0.5f);
-		bMAtkLabel.text = "" +  testNum2;
+		// shows as 3. Both buffs were just reset to 0, so the labels show the base stats.
+		// enemyDfnTotal and enemyAtkTotal are reused at the end of this method.
+		int enemyDfnTotal = EnemyDfn + (int)(EnemyDEFInB+0.5f);
+		bMDfnLabel.text = "" +  enemyDfnTotal;
+		int enemyAtkTotal = EnemyAtk + (int)(EnemyATKInB+0.5f);
+		bMAtkLabel.text = "" +  enemyAtkTotal;
 		bMHpBar.fillAmount = (EnemyHp * 1.0f) / (EnemyFullHp);
 
 		AttackType = 0;
@@ -682,8 +682,8 @@ public partial class BattleManager : MonoBehaviour
 		// Writes the enemy labels again with the same values computed above.
 		bMLvLabel.text = "" + EnemyLv;
 		bMHpLabel.text = EnemyHp + " / " + EnemyFullHp;
-		bMDfnLabel.text = "" + testNum;
-		bMAtkLabel.text = "" + testNum2;
+		bMDfnLabel.text = "" + enemyDfnTotal;
+		bMAtkLabel.text = "" + enemyAtkTotal;
 	}
 
 	/// <summary>
@@ -708,9 +708,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 1)
 		{
 
-			for (int a = 0; a < 11; a++)
+			for (int i = 0; i < 11; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -720,9 +719,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 2)
 		{
 
-			for (int a = 0; a < 43; a++)
+			for (int i = 0; i < 43; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -732,9 +730,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 3)
 		{
 
-			for (int a = 0; a < 21; a++)
+			for (int i = 0; i < 21; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -744,9 +741,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 4)
 		{
 
-			for (int a = 0; a < 66; a++)
+			for (int i = 0; i < 66; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -756,9 +752,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 5)
 		{
 
-			for (int a = 0; a < 41; a++)
+			for (int i = 0; i < 41; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -768,9 +763,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 6)
 		{
 
-			for (int a = 0; a < 44; a++)
+			for (int i = 0; i < 44; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -780,9 +774,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 7)
 		{
 
-			for (int a = 0; a < 71; a++)
+			for (int i = 0; i < 71; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -792,9 +785,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 8)
 		{
 
-			for (int a = 0; a < 34; a++)
+			for (int i = 0; i < 34; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -804,9 +796,8 @@ public partial class BattleManager : MonoBehaviour
 		else if (MainScene.instance.stageFloor == 9)
 		{
 
-			for (int a = 0; a < 34; a++)
+			for (int i = 0; i < 34; i++)
 			{
-				int i = a;
 				EnemyBackChamF[i].SetActive(false);
 				EnemyBackChamL[i].SetActive(false);
 				EnemyBackChamR[i].SetActive(false);
@@ -966,10 +957,9 @@ public partial class BattleManager : MonoBehaviour
 			// arrays.
 			if (GameManager.instance.FloorNum == 0)
 			{
-				int i = EnemyNum;
-				EnemyBackChamF[i].SetActive(true);
-				EnemyBackChamL[i].SetActive(true);
-				EnemyBackChamR[i].SetActive(true);
+				EnemyBackChamF[EnemyNum].SetActive(true);
+				EnemyBackChamL[EnemyNum].SetActive(true);
+				EnemyBackChamR[EnemyNum].SetActive(true);
 			}
 
 			if (MainScene.instance.mLanguage == 0)
@@ -1026,10 +1016,9 @@ public partial class BattleManager : MonoBehaviour
 			HeroBackChamFirst[2].SetActive(false);
 			if (GameManager.instance.FloorNum == 0)
 			{
-				int i = EnemyNum;
-				EnemyBackChamF[i].SetActive(false);
-				EnemyBackChamL[i].SetActive(false);
-				EnemyBackChamR[i].SetActive(false);
+				EnemyBackChamF[EnemyNum].SetActive(false);
+				EnemyBackChamL[EnemyNum].SetActive(false);
+				EnemyBackChamR[EnemyNum].SetActive(false);
 			}
 
 			EnemyBackCham.SetActive(false);

@@ -66,12 +66,12 @@ public class LockLifeManager : MonoBehaviour {
             // 17.
             for (int i = 0; i < 13; i++)
             {
-                int numm = i + 5;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 5;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }
@@ -82,12 +82,12 @@ public class LockLifeManager : MonoBehaviour {
 
             for (int i = 0; i < 6; i++)
             {
-                int numm = i + 18;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 18;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }
@@ -102,12 +102,12 @@ public class LockLifeManager : MonoBehaviour {
 
             for (int i = 0; i < 10; i++)
             {
-                int numm = i + 24;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 24;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }
@@ -118,12 +118,12 @@ public class LockLifeManager : MonoBehaviour {
 
             for (int i = 0; i < 5; i++)
             {
-                int numm = i + 34;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 34;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }
@@ -134,12 +134,12 @@ public class LockLifeManager : MonoBehaviour {
 
             for (int i = 0; i < 3; i++)
             {
-                int numm = i + 39;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 39;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }
@@ -150,12 +150,12 @@ public class LockLifeManager : MonoBehaviour {
 
             for (int i = 0; i < 7; i++)
             {
-                int numm = i + 42;
-                if (GameManager.instance.inGameLockLife[numm] == 1)
+                int slot = i + 42;
+                if (GameManager.instance.inGameLockLife[slot] == 1)
                 {
                     locks[i].SetActive(false);
                 }
-                else if (GameManager.instance.inGameLockLife[numm] == 0)
+                else if (GameManager.instance.inGameLockLife[slot] == 0)
                 {
                     locks[i].SetActive(true);
                 }

@@ -43,11 +43,11 @@ public class MonsterLifeManager : MonoBehaviour {
 		else if (MainScene.instance.stageFloor == 1) { // 2
 			// Floor 1 covers slots 1 to 11, so monsteres[i] maps to slot i + 1.
 			for(int i = 0; i < 11; i++){
-				int monnum = i + 1;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 1;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
@@ -56,77 +56,77 @@ public class MonsterLifeManager : MonoBehaviour {
 			// Offsets chain on: each start is the previous start plus the previous count, e.g. 12
 			// + 43 = 55 for the next floor.
 			for(int i = 0; i < 43; i++){
-				int monnum = i + 12;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 12;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 3) { // 4
 			for(int i = 0; i < 21; i++){
-				int monnum = i + 55;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 55;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 4) { // 5
 			for(int i = 0; i < 66; i++){
-				int monnum = i + 76;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 76;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 5) { // 6
 			for(int i = 0; i < 41; i++){
-				int monnum = i + 142;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 142;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 6) { // 7
 			for(int i = 0; i < 44; i++){
-				int monnum = i + 183;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 183;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 7) { // 8
 			for(int i = 0; i < 71; i++){
-				int monnum = i + 227;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 227;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
 		}
 		else if (MainScene.instance.stageFloor == 8) { // 9
 			for(int i = 0; i < 34; i++){
-				int monnum = i + 298;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 298;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
@@ -135,11 +135,11 @@ public class MonsterLifeManager : MonoBehaviour {
 			// Last block is slots 332 to 365, so inGameMonLife needs at least 366 entries; a
 			// stageFloor above 9 leaves every monster untouched.
 			for(int i = 0; i < 34; i++){
-				int monnum = i + 332;
-				if(GameManager.instance.inGameMonLife[monnum] == 1){
+				int slot = i + 332;
+				if(GameManager.instance.inGameMonLife[slot] == 1){
 					monsteres[i].SetActive(false);
 				}
-				else if(GameManager.instance.inGameMonLife[monnum] == 0){
+				else if(GameManager.instance.inGameMonLife[slot] == 0){
 					monsteres[i].SetActive(true);
 				}
 			}
