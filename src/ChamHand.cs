@@ -139,11 +139,11 @@ public class ChamHand : MonoBehaviour {
 					} else if (BattleManager.instance.EnemyDEFInB > 0 || BattleManager.instance.EnemyATKInB > 0) {
 						// Range(0,3) gives 0..2, so the special skill comes 2 times in 3 and a
 						// plain attack 1 time in 3.
-						int MonsterNum = Random.Range(0,3);
-						if(MonsterNum <2) {
+						int roll = Random.Range(0,3);
+						if(roll <2) {
 							//증강이 중첩되는것을 방지하기위해 일부러 강화대신 특수스킬 사용
 							BattleManager.instance.Invoke("MonsterFChoice2" , 0f);
-						} else if (MonsterNum >=2) {
+						} else if (roll >=2) {
 							BattleManager.instance.EnemyAttack();
 						}
 					}
@@ -176,10 +176,10 @@ public class ChamHand : MonoBehaviour {
 					}
 				} else if (BattleManager.instance.EnemyDEFInB > 0 || BattleManager.instance.EnemyATKInB > 0) {
 					//증강이 중첩되었을때 아무 선택지나 출력
-					int MonsterNum = Random.Range(0,3);
-					if(MonsterNum <2) {
+					int roll = Random.Range(0,3);
+					if(roll <2) {
 						BattleManager.instance.Invoke("MonsterFChoice2" , 0f);
-					} else if (MonsterNum >=2) {
+					} else if (roll >=2) {
 						BattleManager.instance.EnemyAttack();
 					}
 				}
@@ -215,11 +215,11 @@ public class ChamHand : MonoBehaviour {
 						//몬스터 방어력 및 공격력 증강
 						BattleManager.instance.Invoke("MonsterAttackUp" , 0f);
 					} else if (BattleManager.instance.EnemyDEFInB > 0 || BattleManager.instance.EnemyATKInB > 0) {
-						int MonsterNum = Random.Range(0,3);
-						if(MonsterNum <2) {
+						int roll = Random.Range(0,3);
+						if(roll <2) {
 							//증강이 중첩되는것을 방지하기위해 일부러 강화대신 특수스킬 사용
 							BattleManager.instance.Invoke("MonsterFChoice2" , 0f);
-						} else if (MonsterNum >=2) {
+						} else if (roll >=2) {
 							BattleManager.instance.EnemyAttack();
 						}
 					}
@@ -252,10 +252,10 @@ public class ChamHand : MonoBehaviour {
 					}
 				} else if (BattleManager.instance.EnemyDEFInB > 0 || BattleManager.instance.EnemyATKInB > 0) {
 					//증강이 중첩되었을때 아무 선택지나 출력
-					int MonsterNum = Random.Range(0,3);
-					if(MonsterNum <2) {
+					int roll = Random.Range(0,3);
+					if(roll <2) {
 						BattleManager.instance.Invoke("MonsterFChoice2" , 0f);
-					} else if (MonsterNum >=2) {
+					} else if (roll >=2) {
 						BattleManager.instance.EnemyAttack();
 					}
 				}
@@ -400,10 +400,9 @@ public class ChamHand : MonoBehaviour {
 		if(GameManager.instance.GHealBoolNum == 1) {
 			// Heals 5% of full HP, rounded: FullHp 130 gives 6.5, which Mathf.Round takes to 6
 			// (banker's rounding), then caps at FullHp.
-			float total = Mathf.Round((GameManager.instance.FullHp) * 0.05f);
-			int intTotal = (int) total;
-			GameManager.instance.heroHp = GameManager.instance.heroHp + intTotal;
-			BattleManager.instance.heroHealPotionNum.text = "" + intTotal;
+			int heal = (int)Mathf.Round((GameManager.instance.FullHp) * 0.05f);
+			GameManager.instance.heroHp = GameManager.instance.heroHp + heal;
+			BattleManager.instance.heroHealPotionNum.text = "" + heal;
 			if(GameManager.instance.heroHp >= GameManager.instance.FullHp) {
 				GameManager.instance.heroHp = GameManager.instance.FullHp;
 			}

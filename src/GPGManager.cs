@@ -80,9 +80,8 @@ public class GPGManager : MonoBehaviour {
     //리더보드
     public void ShowLeaderboardUI()
     {  
-      // leaderTime is cast to long, so any fraction is dropped. The board below opens straight
-      // away, without waiting for this report's callback.
-      Social.ReportScore((long)MainScene.instance.leaderTime, "LEADERBOARD_ID_PLACEHOLDER_A", (bool success) =>
+      // The board below opens straight away, without waiting for this report's callback.
+      Social.ReportScore(MainScene.instance.leaderTime, "LEADERBOARD_ID_PLACEHOLDER_A", (bool success) =>
     {
         if (success)
         {

@@ -51,10 +51,9 @@ public class GPGSManager : MonoBehaviour {
     public void ToLeaderboard(){
 
         
-        long  TotalScore = PlayerPrefs.GetInt("TotalScore");
       // Reports leaderTime to leaderboard B and opens it without waiting for the result. The cast
       // needs Play Games as the active platform.
-      Social.ReportScore((long)MainScene.instance.leaderTime, "LEADERBOARD_ID_PLACEHOLDER_B", (bool success) =>
+      Social.ReportScore(MainScene.instance.leaderTime, "LEADERBOARD_ID_PLACEHOLDER_B", (bool success) =>
     {
         if (success)
         {

@@ -553,9 +553,8 @@ public class GameManager : MonoBehaviour
             // The rank rule is the same as in StatReset. Rank 1 gives GUserAtk = round(30% of base
             // attack), rank 2 gives GUserDef = round(30% of base defence), and exactly one of the
             // three avatar sets is active. Each avatar array needs 20 entries.
-            int GUA = heroAtk + weaponATK + armorATK+ ringATK;
-            float ua = Mathf.Round(GUA*0.3f);
-            GUserAtk = (int)ua;
+            int baseAtk = heroAtk + weaponATK + armorATK+ ringATK;
+            GUserAtk = (int)Mathf.Round(baseAtk*0.3f);
             
             //아바타 활성화
             for(int i=0; i<20; i++)
@@ -581,9 +580,8 @@ public class GameManager : MonoBehaviour
         }
         else if(GUserRank == 2)
         {
-            int GUD = heroDfn + weaponDEF + armorDEF + ringDEF;
-            float ud = Mathf.Round(GUD*0.3f);
-            GUserDef = (int)ud;
+            int baseDef = heroDfn + weaponDEF + armorDEF + ringDEF;
+            GUserDef = (int)Mathf.Round(baseDef*0.3f);
             
             //아바타 활성화
             for(int i=0; i<20; i++)
@@ -931,12 +929,10 @@ public class GameManager : MonoBehaviour
             // This is rounded without the minimum of 1. StatReset at the end of Start recomputes
             // the buff with that minimum, so these values are replaced.
             int pAtk = heroAtk +  weaponATK + armorATK + ringATK+ GUserAtk;
-            float buffA = Mathf.Round(pAtk*0.05f);
-            buffAtk=(int)buffA;
+            buffAtk=(int)Mathf.Round(pAtk*0.05f);
 
             int pDef = heroDfn +  weaponDEF+ ringDEF + armorDEF + GUserDef;
-            float buffB = Mathf.Round(pDef*0.05f);
-            buffDef=(int)buffB;
+            buffDef=(int)Mathf.Round(pDef*0.05f);
         }
 
        // All three battle avatar sets start hidden, so each needs at least 51 entries.
@@ -1118,16 +1114,15 @@ public class GameManager : MonoBehaviour
         // minute always gives a larger number. For example, 3 minutes 12 seconds gives 3000 + 120
         // = 3120.
         TimeManager.instance.time = (TimeManager.instance.minutes *1000) + (TimeManager.instance.seconds *10);
-        float a = TimeManager.instance.time;
         // The cast to int drops any fraction left after the scaling.
-        int b = (int)a;
+        int packedTime = (int)TimeManager.instance.time;
 
         // Lower is better. A missing key loads as 0, meaning no time yet, so the first time is
         // always stored; later ones only when lower than the best so far.
-        if(GleaderNum == 0 || b < GleaderNum)
+        if(GleaderNum == 0 || packedTime < GleaderNum)
         {
-            GleaderNum = b;
-            PlayerPrefs.SetInt("leaderTime",b);
+            GleaderNum = packedTime;
+            PlayerPrefs.SetInt("leaderTime",packedTime);
         }
 
         MainScene.instance.hardModeOpened = 1;
@@ -1258,9 +1253,8 @@ public class GameManager : MonoBehaviour
         {
             // Rank 1 adds 30% of base attack, rounded. For example, 10 + 5 + 3 + 2 = 20 gives 6.
             // GUserDef is not touched in this branch.
-            int GUA = heroAtk + weaponATK + armorATK + ringATK;
-            float ua = Mathf.Round(GUA*0.3f);
-            GUserAtk = (int)ua;
+            int baseAtk = heroAtk + weaponATK + armorATK + ringATK;
+            GUserAtk = (int)Mathf.Round(baseAtk*0.3f);
             
             //아바타 활성화
             for(int i=0; i<20; i++)
@@ -1286,9 +1280,8 @@ public class GameManager : MonoBehaviour
         }
         else if(GUserRank == 2)
         {
-            int GUD = heroDfn + weaponDEF + armorDEF + ringDEF;
-            float ud = Mathf.Round(GUD*0.3f);
-            GUserDef = (int)ud;
+            int baseDef = heroDfn + weaponDEF + armorDEF + ringDEF;
+            GUserDef = (int)Mathf.Round(baseDef*0.3f);
 
             //아바타 활성화
             for(int i=0; i<20; i++)
@@ -2602,9 +2595,8 @@ public class GameManager : MonoBehaviour
         GUserRank = 1;
         PlayerPrefs.SetInt("userRank", GUserRank);
 
-        int GUA = heroAtk + weaponATK + armorATK + ringATK;
-        float ua = Mathf.Round(GUA*0.3f);
-        GUserAtk = (int)ua;
+        int baseAtk = heroAtk + weaponATK + armorATK + ringATK;
+        GUserAtk = (int)Mathf.Round(baseAtk*0.3f);
         GUserDef = 0;
 
         // The attack total goes into totalAtk, which battles use, and onto the label.
@@ -2641,9 +2633,8 @@ public class GameManager : MonoBehaviour
         GUserRank = 2;
         PlayerPrefs.SetInt("userRank", GUserRank);
 
-        int GUD = heroDfn + weaponDEF + armorDEF + ringDEF;
-        float ud = Mathf.Round(GUD*0.3f);
-        GUserDef = (int)ud;
+        int baseDef = heroDfn + weaponDEF + armorDEF + ringDEF;
+        GUserDef = (int)Mathf.Round(baseDef*0.3f);
         GUserAtk = 0;
 
         //능력치 업데이트.
@@ -2781,11 +2772,9 @@ public class GameManager : MonoBehaviour
         //경험치 텍스트 출력
         healLvInforLabel.text="Lv"+GHPNLv;
         //경헙치 
-        float a = healExp;
-        float b = 10;
 
         // For example, 4 experience fills 0.4 of the bar and reads "4 / 10".
-        healPopBar.fillAmount = (a*1.0f / b);
+        healPopBar.fillAmount = (healExp*1.0f / 10);
 
         healExpLabel.text = healExp +" / 10";
     }
@@ -2829,10 +2818,8 @@ public class GameManager : MonoBehaviour
 
         powerLvInforLabel.text="Lv"+GPPNLv;
         //경헙치 
-        float a = powerExp;
-        float b = 10;
 
-        powerPopBar.fillAmount = (a*1.0f / b);
+        powerPopBar.fillAmount = (powerExp*1.0f / 10);
 
         powerExpLabel.text = powerExp +" / 10";
     }
@@ -2875,10 +2862,8 @@ public class GameManager : MonoBehaviour
         //경험치 텍스트 출력
         rareLvInforLabel.text="Lv"+GRGPNLv;
         //경헙치 
-        float a = rareExp;
-        float b = 10;
 
-        rarePopBar.fillAmount = (a*1.0f / b);
+        rarePopBar.fillAmount = (rareExp*1.0f / 10);
 
         rareExpLabel.text = rareExp +" / 10";
     }

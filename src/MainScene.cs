@@ -372,10 +372,9 @@ public class MainScene : MonoBehaviour
 				{
 					loadBlock.SetActive(false);//세이브파일 있으면 기존로딩 풀기//
 
-					float heroPassiveEffect = Mathf.Round( (MainFullHp * 0.1f));
-					int tempInt = (int)heroPassiveEffect;
-					PlayerPrefs.SetInt("MainHeroHp", tempInt);
-					MainHeroHp = tempInt;
+					int revivedHp = (int)Mathf.Round( (MainFullHp * 0.1f));
+					PlayerPrefs.SetInt("MainHeroHp", revivedHp);
+					MainHeroHp = revivedHp;
 				}
 			}
 		}
@@ -617,8 +616,8 @@ public class MainScene : MonoBehaviour
 
 
 		// The bar fill is a ratio. For example, 45 of 90 HP gives 0.5.
-		float tempHpbarNum = (float)MainHeroHp / (float)MainFullHp;
-		float tempExpbarNum = (float)MainHeroExp / (float)MainFullExp;
+		float tempHpbarNum = (float)MainHeroHp / MainFullHp;
+		float tempExpbarNum = (float)MainHeroExp / MainFullExp;
 		TestNumber = tempHpbarNum;
 		heroHpbar.fillAmount = tempHpbarNum;
 		heroExpbar.fillAmount = tempExpbarNum;

@@ -12,13 +12,11 @@ public class MonsterInforMode : MonoBehaviour {
 		else if(MainScene.instance.gameModeNum==2) {
 			// In mode 2 the label shows Number plus 5%, rounded, at least 1: 40 shows 42, 10 shows
 			// 11 (0.5 rounds to even 0, raised to 1).
-			float num1 = Mathf.Round ((Number * 0.05f));
-			int num2 = (int)num1;
-			if(num2 < 1){
-				num2 = 1;
+			int bonus = (int)Mathf.Round ((Number * 0.05f));
+			if(bonus < 1){
+				bonus = 1;
 			}
-			int num3 = num2 + Number;
-			thisLabel.text = ""+num3;
+			thisLabel.text = ""+(bonus + Number);
 		}
 	}
 
@@ -32,13 +30,11 @@ public class MonsterInforMode : MonoBehaviour {
 
 		}
 		else if (MainScene.instance.gameModeNum == 2) {
-			float num1 = Mathf.Round ((Number * 0.05f));
-			int num2 = (int)num1;
-			if(num2 < 1){
-				num2 = 1;
+			int bonus = (int)Mathf.Round ((Number * 0.05f));
+			if(bonus < 1){
+				bonus = 1;
 			}
-			int num3 = num2 + Number;
-			thisLabel.text = ""+num3;
+			thisLabel.text = ""+(bonus + Number);
 		}
 	}
 }

@@ -28,22 +28,20 @@ public class MonsterManager : MonoBehaviour {
 	/// </summary>
 	public void InPutMonster () {
 		if(MainScene.instance.gameModeNum == 2){
-			float num1 = Mathf.Round ((MonsterAtk * 0.05f));
-			int num2 = (int)num1;
-			if(num2 < 1){
-				num2 = 1;
+			int atkBonus = (int)Mathf.Round ((MonsterAtk * 0.05f));
+			if(atkBonus < 1){
+				atkBonus = 1;
 			}
-			float num3 = Mathf.Round ((MonsterDfn * 0.05f));
-			int num4 = (int)num3;
-			if(num4 < 1){
-				num4 = 1;
+			int dfnBonus = (int)Mathf.Round ((MonsterDfn * 0.05f));
+			if(dfnBonus < 1){
+				dfnBonus = 1;
 			}
 			BattleManager.instance.EnemyListNum = MonsterListNum;
 			BattleManager.instance.EnemyNum = MonsterNum;
 			BattleManager.instance.EnemyLv = MonsterLv;
 			BattleManager.instance.EnemyHp = MonsterHp;
-			BattleManager.instance.EnemyAtk = MonsterAtk + num2;
-			BattleManager.instance.EnemyDfn = MonsterDfn + num4;
+			BattleManager.instance.EnemyAtk = MonsterAtk + atkBonus;
+			BattleManager.instance.EnemyDfn = MonsterDfn + dfnBonus;
 			BattleManager.instance.EnemyFullHp = MonsterFullHp;
 			BattleManager.instance.EnemyType = MonsterType;
 			BattleManager.instance.EnemyMoney = MonsterMoney;

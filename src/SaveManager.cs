@@ -69,8 +69,7 @@ public class SaveManager : MonoBehaviour
             {
                 xmap = PlayerPrefs.GetFloat("xmap");
                 ymap = PlayerPrefs.GetFloat("ymap");
-                Vector3 ha = new Vector3(xmap, ymap, 0);
-                GameManager.instance.Hero.transform.position = ha;
+                GameManager.instance.Hero.transform.position = new Vector3(xmap, ymap, 0);
                 MainScene.instance.heroSaveMapPostion = 0;
             }
             else if (MainScene.instance.heroSaveMapPostion == 0)
@@ -82,15 +81,11 @@ public class SaveManager : MonoBehaviour
 
                     if (upDownWhere == 1)
             {
-                Vector3 hb = new Vector3(0, 7, 0);
-
-                 GameManager.instance.Hero.transform.position = hb;
+                GameManager.instance.Hero.transform.position = new Vector3(0, 7, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hc = new Vector3(0, -17, 0);
-
-                 GameManager.instance.Hero.transform.position = hc;
+                GameManager.instance.Hero.transform.position = new Vector3(0, -17, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -99,16 +94,12 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hd = new Vector3(0, -8, 0);
-
-                 GameManager.instance.Hero.transform.position = hd;
+                GameManager.instance.Hero.transform.position = new Vector3(0, -8, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
             else if (upDownWhere == 2)
             {
-                Vector3 he = new Vector3(-80, 61, 0);
-
-                 GameManager.instance.Hero.transform.position = he;
+                GameManager.instance.Hero.transform.position = new Vector3(-80, 61, 0);
             }
         }
         else if (MainScene.instance.stageFloor == 2)
@@ -116,15 +107,11 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hg = new Vector3(0, 19, 0);
-
-                 GameManager.instance.Hero.transform.position = hg;
+                GameManager.instance.Hero.transform.position = new Vector3(0, 19, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hh = new Vector3(87, 71, 0);
-
-                 GameManager.instance.Hero.transform.position = hh;
+                GameManager.instance.Hero.transform.position = new Vector3(87, 71, 0);
             }
         }
         else if (MainScene.instance.stageFloor == 3)
@@ -132,15 +119,11 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hi = new Vector3(0, 61, 0);
-
-                 GameManager.instance.Hero.transform.position = hi;
+                GameManager.instance.Hero.transform.position = new Vector3(0, 61, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hl = new Vector3(36, -9, 0);
-
-                 GameManager.instance.Hero.transform.position = hl;
+                GameManager.instance.Hero.transform.position = new Vector3(36, -9, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -149,15 +132,11 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hm = new Vector3(36, 2, 0);
-
-                 GameManager.instance.Hero.transform.position = hm;
+                GameManager.instance.Hero.transform.position = new Vector3(36, 2, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hn = new Vector3(50, 51, 0);
-
-                 GameManager.instance.Hero.transform.position = hn;
+                GameManager.instance.Hero.transform.position = new Vector3(50, 51, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -166,15 +145,11 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 ho = new Vector3(-1, 47, 0);
-                
-                 GameManager.instance.Hero.transform.position = ho;
+                GameManager.instance.Hero.transform.position = new Vector3(-1, 47, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hp = new Vector3(153, 2, 0);
-
-                 GameManager.instance.Hero.transform.position = hp;
+                GameManager.instance.Hero.transform.position = new Vector3(153, 2, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -183,15 +158,11 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hq = new Vector3(-1, 47, 0);
-
-                 GameManager.instance.Hero.transform.position = hq;
+                GameManager.instance.Hero.transform.position = new Vector3(-1, 47, 0);
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hr = new Vector3(127, 52, 0);
-
-                 GameManager.instance.Hero.transform.position = hr;
+                GameManager.instance.Hero.transform.position = new Vector3(127, 52, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -200,32 +171,24 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hs = new Vector3(-18, -12, 0);
-
-                 GameManager.instance.Hero.transform.position = hs;
+                GameManager.instance.Hero.transform.position = new Vector3(-18, -12, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
             else if (upDownWhere == 2)
             {
-                Vector3 ht = new Vector3(95, 60, 0);
-
-                 GameManager.instance.Hero.transform.position = ht;
+                GameManager.instance.Hero.transform.position = new Vector3(95, 60, 0);
             }
         }
         else if (MainScene.instance.stageFloor == 8)
         {
             if (upDownWhere == 1)
             {
-                Vector3 hu = new Vector3(42, -31, 0);
-
-                 GameManager.instance.Hero.transform.position = hu;
+                GameManager.instance.Hero.transform.position = new Vector3(42, -31, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
             else if (upDownWhere == 2)
             {
-                Vector3 hv = new Vector3(119, 53, 0);
-
-                 GameManager.instance.Hero.transform.position = hv;
+                GameManager.instance.Hero.transform.position = new Vector3(119, 53, 0);
             }
         }
         else if (MainScene.instance.stageFloor == 9)
@@ -233,17 +196,13 @@ public class SaveManager : MonoBehaviour
 
             if (upDownWhere == 1)
             {
-                Vector3 hw = new Vector3(-3, -39, 0);
-
-                 GameManager.instance.Hero.transform.position = hw;
+                GameManager.instance.Hero.transform.position = new Vector3(-3, -39, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
             else if (upDownWhere == 2)
             {
                 // On floor 9 both directions give the same point, (-3, -39).
-                Vector3 hx = new Vector3(-3, -39, 0);
-
-                 GameManager.instance.Hero.transform.position = hx;
+                GameManager.instance.Hero.transform.position = new Vector3(-3, -39, 0);
                  GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
             }
         }
@@ -261,15 +220,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hb = new Vector3(0, 7, 0);
-
-                    GameManager.instance.Hero.transform.position = hb;
+                    GameManager.instance.Hero.transform.position = new Vector3(0, 7, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hc = new Vector3(0, -17, 0);
-
-                    GameManager.instance.Hero.transform.position = hc;
+                    GameManager.instance.Hero.transform.position = new Vector3(0, -17, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }
@@ -278,16 +233,12 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hd = new Vector3(0, -8, 0);
-
-                    GameManager.instance.Hero.transform.position = hd;
+                    GameManager.instance.Hero.transform.position = new Vector3(0, -8, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 he = new Vector3(-80, 61, 0);
-
-                    GameManager.instance.Hero.transform.position = he;
+                    GameManager.instance.Hero.transform.position = new Vector3(-80, 61, 0);
                 }
             }
             else if (MainScene.instance.stageFloor == 2)
@@ -295,15 +246,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hg = new Vector3(0, 19, 0);
-
-                    GameManager.instance.Hero.transform.position = hg;
+                    GameManager.instance.Hero.transform.position = new Vector3(0, 19, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hh = new Vector3(87, 71, 0);
-
-                    GameManager.instance.Hero.transform.position = hh;
+                    GameManager.instance.Hero.transform.position = new Vector3(87, 71, 0);
                 }
             }
             else if (MainScene.instance.stageFloor == 3)
@@ -311,15 +258,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hi = new Vector3(0, 60, 0);
-
-                    GameManager.instance.Hero.transform.position = hi;
+                    GameManager.instance.Hero.transform.position = new Vector3(0, 60, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hl = new Vector3(32, -10, 0);
-
-                    GameManager.instance.Hero.transform.position = hl;
+                    GameManager.instance.Hero.transform.position = new Vector3(32, -10, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }
@@ -328,15 +271,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hm = new Vector3(36, 0, 0);
-
-                    GameManager.instance.Hero.transform.position = hm;
+                    GameManager.instance.Hero.transform.position = new Vector3(36, 0, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hn = new Vector3(50, 52, 0);
-
-                    GameManager.instance.Hero.transform.position = hn;
+                    GameManager.instance.Hero.transform.position = new Vector3(50, 52, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }
@@ -345,15 +284,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 ho = new Vector3(-1, 47, 0);
-
-                    GameManager.instance.Hero.transform.position = ho;
+                    GameManager.instance.Hero.transform.position = new Vector3(-1, 47, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hp = new Vector3(153, 2, 0);
-
-                    GameManager.instance.Hero.transform.position = hp;
+                    GameManager.instance.Hero.transform.position = new Vector3(153, 2, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }
@@ -362,15 +297,11 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hq = new Vector3(-1, 47, 0);
-
-                    GameManager.instance.Hero.transform.position = hq;
+                    GameManager.instance.Hero.transform.position = new Vector3(-1, 47, 0);
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hr = new Vector3(127, 52, 0);
-
-                    GameManager.instance.Hero.transform.position = hr;
+                    GameManager.instance.Hero.transform.position = new Vector3(127, 52, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }
@@ -379,32 +310,24 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hs = new Vector3(-18, -12, 0);
-
-                    GameManager.instance.Hero.transform.position = hs;
+                    GameManager.instance.Hero.transform.position = new Vector3(-18, -12, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 ht = new Vector3(95, 60, 0);
-
-                    GameManager.instance.Hero.transform.position = ht;
+                    GameManager.instance.Hero.transform.position = new Vector3(95, 60, 0);
                 }
             }
             else if (MainScene.instance.stageFloor == 8)
             {
                 if (upDownWhere == 1)
                 {
-                    Vector3 hu = new Vector3(43, -31, 0);
-
-                    GameManager.instance.Hero.transform.position = hu;
+                    GameManager.instance.Hero.transform.position = new Vector3(43, -31, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hv = new Vector3(119, 53, 0);
-
-                    GameManager.instance.Hero.transform.position = hv;
+                    GameManager.instance.Hero.transform.position = new Vector3(119, 53, 0);
                 }
             }
             else if (MainScene.instance.stageFloor == 9)
@@ -412,16 +335,12 @@ public class SaveManager : MonoBehaviour
 
                 if (upDownWhere == 1)
                 {
-                    Vector3 hw = new Vector3(-3, -39, 0);
-
-                    GameManager.instance.Hero.transform.position = hw;
+                    GameManager.instance.Hero.transform.position = new Vector3(-3, -39, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
                 else if (upDownWhere == 2)
                 {
-                    Vector3 hx = new Vector3(-3, -39, 0);
-
-                    GameManager.instance.Hero.transform.position = hx;
+                    GameManager.instance.Hero.transform.position = new Vector3(-3, -39, 0);
                     GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("BackWalk");
                 }
             }

@@ -14,8 +14,7 @@ public class Telleport : MonoBehaviour
 			{
 				// Integer coordinates place the hero on whole grid cells; z stays 0 for the 2D
 				// plane.
-				Vector3 tempPosition = new Vector3(telleX, telleY, 0);
-				GameManager.instance.Hero.transform.position = tempPosition;
+				GameManager.instance.Hero.transform.position = new Vector3(telleX, telleY, 0);
 			}
 		}
 	}

@@ -16,8 +16,7 @@ public class Telleport2F : MonoBehaviour
 			GameManager.instance.Hero.GetComponent<Animator>().SetTrigger("Fall");
 			GameManager.instance.teleportBlack.GetComponent<Animator>().SetTrigger("Start");
 			{
-				Vector3 tempPosition = new Vector3(telleX, telleY, 0);
-				GameManager.instance.Hero.transform.position = tempPosition;
+				GameManager.instance.Hero.transform.position = new Vector3(telleX, telleY, 0);
 			}
 			// UnPause runs 0.3 seconds later so the fade can start first.
 			GameManager.instance.Invoke("UnPause", 0.3f);
